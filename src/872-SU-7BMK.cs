@@ -1,6 +1,5 @@
 using UnityEngine;
 using ValleRa.Math;
-using ValleRa.NetworkSerializeExtensions;
 
 /// <summary>
 /// Data for the Su-7BMK; the export subclasses below inherit everything set here and only override
@@ -18,7 +17,7 @@ public class AircraftData_Su_7BMK : AircraftData
         MinorVersion = true;
         MissionTime = 180.0;
         Availability = 2;
-        HitPoints = 400.0 / 100.0;
+        HitPoints = 4;
         CamDistance = 22.5;
         CamHeight = 4.5;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ValleRa.Math;
-using ValleRa.NetworkSerializeExtensions;
 
 /// <summary>
 /// Data for the Super Mystère B.2. The Israeli subclass only overrides identity, years and

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ValleRa.Math;
-using ValleRa.NetworkSerializeExtensions;
 
 /// <summary>
 /// Data for the Vampire FB.5. The four export subclasses below change only their identity fields.

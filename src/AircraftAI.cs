@@ -18,6 +18,12 @@ public class AircraftAI {
 	public ValleRa.Physics.RigidBody targetFrame;
 	public AircraftState targetState;
 
+	// Limits the actions start from, taken from AircraftAI_Data.
+	public static double maxPitchForAlt = AircraftAI_Data.MaxPitchForAltitude;
+	public static double maxRollForHeading = AircraftAI_Data.MaxRollForHeading;
+	public static double maxPitchForDogfight = AircraftAI_Data.MaxPitchCombat;
+	public static double HeadingMaxAlpha = AircraftAI_Data.AIMaxAlpha;
+
 	// Action timer. This is reseted by each action change.
 	// You can use it as any mission override state timer too.
 	public double actionTimer = 0d;

@@ -166,7 +166,7 @@ public class AircraftAI_ActionGunAttack : AircraftAI_Action
             double yawAngle = SafeTrig.Atan2(localAim.x, localAim.z);
             // When the target is ahead, a yaw past 90 degrees is mirrored, so the aircraft rolls
             // the short way rather than inverting.
-            if (Math.Abs(yawAngle) > Misc.halfPI && localAim.y > aircraftAI.dogfightData.CannonFireAngle)
+            if (Math.Abs(yawAngle) > Misc.halfPI && localAim.y > Math.Cos(aircraftAI.dogfightData.CannonFireAngle * Misc.PIO180))
             {
                 yawAngle = (yawAngle > 0.0) ? (Misc.PI - yawAngle) : (-Misc.PI - yawAngle);
             }
@@ -190,7 +190,7 @@ public class AircraftAI_ActionGunAttack : AircraftAI_Action
 
 
             double aimRoll = 0.0;
-            if (localAim.y > aircraftAI.dogfightData.CannonFireAngle)
+            if (localAim.y > Math.Cos(aircraftAI.dogfightData.CannonFireAngle * Misc.PIO180))
             {
                 // Near the fire cone, blend between aiming roll and matching the target's roll.
                 // The more the aim is off the nose sideways or vertically, the more weight the
@@ -273,7 +273,7 @@ public class AircraftAI_ActionGunAttack : AircraftAI_Action
 
                 // A burst starts only when the gun is idle, the cooldown has run out and the bank
                 // is under the gun attack limit.
-                if (!aircraftAI.aircraftControl.fireGun && shotTimer <= 0.0 && Math.Abs(currentAngles.roll) < aircraftAI.dogfightData.MaxRollForGunAttack)
+                if (!aircraftAI.aircraftControl.fireGun && shotTimer <= 0.0 && Math.Abs(currentAngles.roll) < aircraftAI.dogfightData.MaxRollForGunAttack * Misc.PIO180)
                 {
                     double aimDot = 0.0;
                     double minAimDistance = targetRadius;
@@ -301,7 +301,7 @@ public class AircraftAI_ActionGunAttack : AircraftAI_Action
                         }
                         aimDot = currentOrientation.j * aimVector;
                     }
-                    if (aimDot > aircraftAI.dogfightData.CannonFireAngle)
+                    if (aimDot > Math.Cos(aircraftAI.dogfightData.CannonFireAngle * Misc.PIO180))
                     {
                         burstSize = aircraftAI.dogfightData.CannonBurstLengthShort;
                         if (aircraftAI.aircraftData.AllowLongBurst)

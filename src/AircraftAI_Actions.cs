@@ -60,8 +60,8 @@ public abstract class AircraftAI_Action
     {
         // Allow AI moves to be done faster by human,
         // but give human a walk
-        if (aircraftAI.currentActionID < ActionEnum.DOGFIGHT_BREAKTURN
-            && aircraftAI.qualityLevel < AI_QualityLevel.ACE && _CheckDogfightTarget())
+        if (aircraftAI.currentActionID < AircraftAI.ActionEnum.BreakTurn
+            && aircraftAI.qualityLevel < AircraftAI_Data.PilotQualityLevelEnum.Ace && _CheckDogfightTarget())
         {
             if (!aircraftAI.aircraftControl.isPlayerControlled && aircraftAI.targetState != null)
             {
@@ -576,6 +576,11 @@ public abstract class AircraftAI_Action
         _SetPitch(PitchNeeded);
     }
 
+    public void _SetSpeed(double DeltaSpeed)
+    {
+        _SetSpeed(DeltaSpeed, false);
+    }
+
     public void _SetSpeed(double DeltaSpeed, bool AllowAirBrakes)
     {
         DeltaSpeed = _GetPlayerMatchedSpeedCmd(DeltaSpeed);
@@ -942,11 +947,11 @@ public class AircraftAI_ActionAS_IRM_Attack : AircraftAI_Action
                             double ReliabilityRoll = 0;
                             // Aces always roll success, good pilots use the missile's reliability,
                             // and lower levels scale reliability by targeting quality.
-                            if (aircraftAI.qualityLevel >= AI_QualityLevel.ACE)
+                            if (aircraftAI.qualityLevel >= AircraftAI_Data.PilotQualityLevelEnum.Ace)
                             {
                                 ReliabilityRoll = 100;
                             }
-                            else if (aircraftAI.qualityLevel >= AI_QualityLevel.GOOD)
+                            else if (aircraftAI.qualityLevel >= AircraftAI_Data.PilotQualityLevelEnum.Veteran)
                             {
                                 ReliabilityRoll = MData.LaunchReliability;
                             }

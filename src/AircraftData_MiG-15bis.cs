@@ -10,7 +10,7 @@ public class AircraftData_MiG_15bis_EG : AircraftData_MiG_15bis {
 
 	public AircraftData_MiG_15bis_EG() {
 		TypeName = "MiG-15bis_EG";
-		Nation = ValleRa.Nations.NationEnum.EGYPT_OLD;
+		Nation = Nations.NationEnum.EGYPT_OLD;
 		Year = 1955;
 		EndYear = 1958;
 		IsExport = true;
@@ -28,7 +28,7 @@ public class AircraftData_MiG_15bis_SY : AircraftData_MiG_15bis {
 	
 	public AircraftData_MiG_15bis_SY() {
 		TypeName = "MiG-15bis_SY";
-		Nation = ValleRa.Nations.NationEnum.SYRIA;
+		Nation = Nations.NationEnum.SYRIA;
 		Year = 1956;
 		EndYear = 1960;
 		MinorVersion = true;

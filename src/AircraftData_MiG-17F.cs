@@ -11,7 +11,7 @@ public class AircraftData_MiG_17F : AircraftData {
 	public AircraftData_MiG_17F() {
 		TypeName = "MiG-17F";
 		DisplayName = "MiG-17F 'Fresco-C'";
-		Nation = ValleRa.Nations.NationEnum.SOVIET;
+		Nation = Nations.NationEnum.SOVIET;
 		Year = 1953;
 		EndYear = 1970;
 		MissionTime = 120.0;
@@ -157,7 +157,7 @@ public class AircraftData_MiG_17F_DZ : AircraftData_MiG_17F {
 
 	public AircraftData_MiG_17F_DZ() {
 		TypeName = "MiG-17F_DZ";
-		Nation = ValleRa.Nations.NationEnum.ALGERIA;
+		Nation = Nations.NationEnum.ALGERIA;
 		Year = 1957;
 		EndYear = 1973;
 		MinorVersion = true;
@@ -175,7 +175,7 @@ public class AircraftData_MiG_17F_EG : AircraftData_MiG_17F {
 	
 	public AircraftData_MiG_17F_EG() {
 		TypeName = "MiG-17F_EG";
-		Nation = ValleRa.Nations.NationEnum.EGYPT;
+		Nation = Nations.NationEnum.EGYPT;
 		Year = 1957;
 		EndYear = 1973;
 		IsExport = true;
@@ -189,7 +189,7 @@ public class AircraftData_MiG_17F_IQ : AircraftData_MiG_17F {
 	
 	public AircraftData_MiG_17F_IQ() {
 		TypeName = "MiG-17F_IQ";
-		Nation = ValleRa.Nations.NationEnum.IRAQ;
+		Nation = Nations.NationEnum.IRAQ;
 		Year = 1958;
 		EndYear = 1973;
 		MinorVersion = true;
@@ -204,7 +204,7 @@ public class AircraftData_MiG_17F_SY : AircraftData_MiG_17F {
 
 	public AircraftData_MiG_17F_SY() {
 		TypeName = "MiG-17F_SY";
-		Nation = ValleRa.Nations.NationEnum.SYRIA;
+		Nation = Nations.NationEnum.SYRIA;
 		Year = 1957;
 		EndYear = 1973;
 		MinorVersion = true;

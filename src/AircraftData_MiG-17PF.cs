@@ -11,7 +11,7 @@ public class AircraftData_MiG_17PF : AircraftData {
 	public AircraftData_MiG_17PF() {
 		TypeName = "MiG-17PF";
 		DisplayName = "MiG-17PF 'Fresco-D'";
-		Nation = ValleRa.Nations.NationEnum.SOVIET;
+		Nation = Nations.NationEnum.SOVIET;
 		Year = 1953;
 		EndYear = 1965;
 		MissionTime = 120.0;
@@ -155,7 +155,7 @@ public class AircraftData_MiG_17PF_EG : AircraftData_MiG_17PF {
 
 	public AircraftData_MiG_17PF_EG() {
 		TypeName = "MiG-17PF_EG";
-		Nation = ValleRa.Nations.NationEnum.EGYPT;
+		Nation = Nations.NationEnum.EGYPT;
 		Year = 1960;
 		EndYear = 1973;
 		IsExport = true;
@@ -168,7 +168,7 @@ public class AircraftData_MiG_17PF_IQ : AircraftData_MiG_17PF {
 	
 	public AircraftData_MiG_17PF_IQ() {
 		TypeName = "MiG-17PF_IQ";
-		Nation = ValleRa.Nations.NationEnum.IRAQ;
+		Nation = Nations.NationEnum.IRAQ;
 		Year = 1962;
 		EndYear = 1969;
 		IsExport = true;

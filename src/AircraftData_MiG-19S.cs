@@ -10,7 +10,7 @@ public class AircraftData_MiG_19S : AircraftData {
 	public AircraftData_MiG_19S() {
 		TypeName = "MiG-19S";
 		DisplayName = "MiG-19S 'Farmer-C'";
-		Nation = ValleRa.Nations.NationEnum.SOVIET;
+		Nation = Nations.NationEnum.SOVIET;
 		Year = 1956;
 		EndYear = 1965;
 		MissionTime = 150.0;
@@ -147,7 +147,7 @@ public class AircraftData_MiG_19S_EG : AircraftData_MiG_19S {
 	
 	public AircraftData_MiG_19S_EG() {
 		TypeName = "MiG-19S_EG";
-		Nation = ValleRa.Nations.NationEnum.EGYPT;
+		Nation = Nations.NationEnum.EGYPT;
 		Year = 1961;
 		EndYear = 1968;
 		IsExport = true;
@@ -165,7 +165,7 @@ public class AircraftData_MiG_19S_EG_67 : AircraftData_MiG_19S {
 	
 	public AircraftData_MiG_19S_EG_67() {
 		TypeName = "MiG-19S_EG_67";
-		Nation = ValleRa.Nations.NationEnum.EGYPT;
+		Nation = Nations.NationEnum.EGYPT;
 		Year = 1967;
 		EndYear = 1970;
 		MinorVersion = true;
@@ -196,7 +196,7 @@ public class AircraftData_MiG_19S_IQ : AircraftData_MiG_19S {
 	
 	public AircraftData_MiG_19S_IQ() {
 		TypeName = "MiG-19S_IQ";
-		Nation = ValleRa.Nations.NationEnum.IRAQ;
+		Nation = Nations.NationEnum.IRAQ;
 		Year = 1961;
 		EndYear = 1965;
 		MinorVersion = true;
@@ -211,7 +211,7 @@ public class AircraftData_MiG_19S_SY : AircraftData_MiG_19S {
 	
 	public AircraftData_MiG_19S_SY() {
 		TypeName = "MiG-19S_SY";
-		Nation = ValleRa.Nations.NationEnum.SYRIA;
+		Nation = Nations.NationEnum.SYRIA;
 		Year = 1961;
 		EndYear = 1967;
 		MinorVersion = true;

@@ -11,7 +11,7 @@ public class AircraftData_MiG_21F : AircraftData {
 	public AircraftData_MiG_21F() {
 		TypeName = "MiG-21F";
 		DisplayName = "MiG-21F-13 'Fishbed-C'";
-		Nation = ValleRa.Nations.NationEnum.SOVIET;
+		Nation = Nations.NationEnum.SOVIET;
 		Year = 1961;
 		EndYear = 1970;
 		MissionTime = 120.0;

@@ -1,7 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
-using CoreScripts.AircraftModel.LowPoly;
-using CoreScripts.AircraftModel.HiPoly;
 
 /// <summary>
 /// The base aircraft for the MiG-21PFM variants below. The constructor fills every field before

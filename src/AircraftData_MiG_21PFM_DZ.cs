@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 
 /// <summary>

@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Only identity, years and availability change. The flight model and loadout come from MiG-21PFM.

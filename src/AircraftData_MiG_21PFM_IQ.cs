@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Overrides only identity, years and availability. Everything else stays the MiG-21PFM setup.

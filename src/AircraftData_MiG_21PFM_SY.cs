@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// The base MiG-21PFM constructor runs first. These lines then replace nation, years and

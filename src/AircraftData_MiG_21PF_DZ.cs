@@ -1,7 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
-using CoreScripts.AircraftModel.LowPoly;
-using CoreScripts.AircraftModel.HiPoly;
 
 /// <summary>
 /// The AircraftData_MiG_21PF constructor runs first. These lines then override only identity,

@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Inherits all flight and weapon data from MiG_21PF and changes only nation, years and

@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Runs after the MiG_21PF constructor, so only the fields set here differ from the base.

@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Overrides identity, years and availability, and also replaces the inherited Desc text.

@@ -1,7 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
-using CoreScripts.AircraftModel.LowPoly;
-using CoreScripts.AircraftModel.HiPoly;
 
 /// <summary>
 /// A standalone MiG-21 definition that derives from AircraftData directly. Its tables mirror the

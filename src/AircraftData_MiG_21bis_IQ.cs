@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Runs after the MiG_21bis constructor. It changes identity, display name, years and availability,

@@ -1,5 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
 
 /// <summary>
 /// Inherits everything from MiG_21bis except the identity, display name, years and availability set

@@ -1,7 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
-using CoreScripts.AircraftModel.LowPoly;
-using CoreScripts.AircraftModel.HiPoly;
 
 /// <summary>
 /// A standalone MiG-23 definition, flagged as a minor export version, and the base of the

@@ -1,7 +1,4 @@
 using ValleRa.Math;
-using CoreScripts.AircraftData;
-using CoreScripts.AircraftModel.LowPoly;
-using CoreScripts.AircraftModel.HiPoly;
 
 /// <summary>
 /// Runs after the MiG_23MF constructor. It clears MinorVersion, which the base sets to true, and

@@ -1,13 +1,6 @@
 using UnityEngine;
 using ValleRa;
-using ValleRa.Collections;
-using ValleRa.LevelEditor;
 using ValleRa.Math;
-using ValleRa.Missiles;
-using ValleRa.Networking;
-using ValleRa.Networking.CoopNetwork;
-using ValleRa.Networking.Messages;
-using ValleRa.Utilities;
 
 /// <summary>
 /// MiG-23 'Flogger-K' enhanced interceptor</summary>
@@ -167,13 +160,13 @@ public class AircraftData_MiG_23MLD : AircraftData
 
 		// Guns
 		NumGunTypes = 1;
-		GunTypeNames = new string[NumGunTypes] {"23MM_GSH23"};
+		GunTypeNames = new string[] {"23MM_GSH23"};
 		GunCounts = new int[NumGunTypes];
 		GunCounts[0] = 1;
 		NumTotalGuns = 1;
 		GunPositions = new Vector3D[NumTotalGuns];
 		GunPositions[0] = new Vector3D(0, 3.36, -0.57);
-		GunAmmoCounts = new int[NumGunTypes] {250};
+		GunAmmoCounts = new int[] {250};
 
 		RadarName = "S-23MLA";
 		HasRadar = true;

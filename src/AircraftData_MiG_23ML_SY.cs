@@ -1,13 +1,6 @@
 using UnityEngine;
 using ValleRa;
-using ValleRa.Collections;
-using ValleRa.LevelEditor;
 using ValleRa.Math;
-using ValleRa.Missiles;
-using ValleRa.Networking;
-using ValleRa.Networking.CoopNetwork;
-using ValleRa.Networking.Messages;
-using ValleRa.Utilities;
 
 /// <summary>
 /// MiG-23ML 'Flogger-G' used by Syria</summary>

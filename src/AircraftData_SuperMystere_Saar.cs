@@ -1,6 +1,5 @@
 using UnityEngine;
 using ValleRa.Math;
-using ValleRa.NetworkSerializeExtensions;
 
 /// <summary>
 /// The Sa'ar is a standalone class, not derived from the B.2: every value is repeated here, so
@@ -18,7 +17,7 @@ public class AircraftData_SuperMystere_Saar : AircraftData
         MinorVersion = true;
         MissionTime = 180.0;
         Availability = 1;
-        HitPoints = 400.0 / 100.0;
+        HitPoints = 4;
         CamDistance = 21.5;
         CamHeight = 4.5;
 

@@ -275,7 +275,7 @@ public void FixedUpdate(double DeltaT) {
 	State.speedIAS= speedIAS;
 	State.mach	 = machNumber;
 	State.altitude= objectFrame.position.z;
-	State.gLoading= force.z / mass;
+	State.gLoading= (force.z - wt.z) / mass;
 	State.alpha   = alpha;
 	State.heading = objectFrame.GetAngles().yaw;
 }

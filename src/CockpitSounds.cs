@@ -278,7 +278,7 @@ public class CockpitSounds
 
 		if (pPrefab != null)
 		{
-			GameObject newGameObject = (GameObject)UnityEngine.Object.Instantiate(pPrefab, Vector3.zero, Quaternion.identity);
+			GameObject newGameObject = (GameObject)UnityEngine.Object.Instantiate(pPrefab, Vector3.zero, UnityEngine.Quaternion.identity);
 
 			if (newGameObject != null)
 			{

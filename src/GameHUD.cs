@@ -1,5 +1,4 @@
 using UnityEngine;
-using Spring2D;
 using ValleRa.Math;
 
 public class GameHUD
@@ -145,18 +144,18 @@ public class GameHUD
 		float pauseX = 0.0f;
 		float pauseY = 0.0f;
 
-	throttleFastButton = new MenuButton((Texture2D)flightEngine.HUD_FastTex, (Texture2D)flightEngine.HUD_FastTexHi, buttonWidth, buttonWidth, TextAnchor.LowerLeft, new Point2( leftLockedX,leftLockedY));
-	throttleSlowButton = new MenuButton((Texture2D)flightEngine.HUD_SlowTex, (Texture2D)flightEngine.HUD_SlowTexHi, buttonWidth, buttonWidth, TextAnchor.UpperLeft, new Point2( leftX,leftY));
-	centerButton = new MenuButton((Texture2D)flightEngine.HUD_CenterTex, (Texture2D)flightEngine.HUD_CenterTexHi, buttonWidth, buttonWidth, TextAnchor.UpperCenter, new Point2( centerX,centerButtonY));
-	pauseButton = new MenuButton((Texture2D)flightEngine.HUD_PauseTex, (Texture2D)flightEngine.HUD_PauseTexHi, buttonWidth, buttonWidth, TextAnchor.UpperLeft, new Point2( pauseX,pauseY));
+	throttleFastButton = new MenuButton((Texture2D)flightEngine.HUD_FastTex, (Texture2D)flightEngine.HUD_FastTexHi, buttonWidth, buttonWidth, TextAnchor.LowerLeft, new Spring2D.Point2( leftLockedX,leftLockedY));
+	throttleSlowButton = new MenuButton((Texture2D)flightEngine.HUD_SlowTex, (Texture2D)flightEngine.HUD_SlowTexHi, buttonWidth, buttonWidth, TextAnchor.UpperLeft, new Spring2D.Point2( leftX,leftY));
+	centerButton = new MenuButton((Texture2D)flightEngine.HUD_CenterTex, (Texture2D)flightEngine.HUD_CenterTexHi, buttonWidth, buttonWidth, TextAnchor.UpperCenter, new Spring2D.Point2( centerX,centerButtonY));
+	pauseButton = new MenuButton((Texture2D)flightEngine.HUD_PauseTex, (Texture2D)flightEngine.HUD_PauseTexHi, buttonWidth, buttonWidth, TextAnchor.UpperLeft, new Spring2D.Point2( pauseX,pauseY));
 
 	float bottomX = 0.0f;
 	float bottomY = centerY;
 	float rightButtonX = DisplayManager.GetReferenceWidthSoftKey();
 	float rightButtonY = centerY;
 
-		leftButton = new MenuButton((Texture2D)flightEngine.HUD_leftIcon, (Texture2D)flightEngine.HUD_leftIconHi, buttonWidth, buttonWidth, TextAnchor.MiddleLeft, new Point2( bottomX,bottomY));
-		rightButton = new MenuButton((Texture2D)flightEngine.HUD_rightIcon, (Texture2D)flightEngine.HUD_rightIconHi, buttonWidth, buttonWidth, TextAnchor.MiddleRight, new Point2( rightButtonX,rightButtonY));
+		leftButton = new MenuButton((Texture2D)flightEngine.HUD_leftIcon, (Texture2D)flightEngine.HUD_leftIconHi, buttonWidth, buttonWidth, TextAnchor.MiddleLeft, new Spring2D.Point2( bottomX,bottomY));
+		rightButton = new MenuButton((Texture2D)flightEngine.HUD_rightIcon, (Texture2D)flightEngine.HUD_rightIconHi, buttonWidth, buttonWidth, TextAnchor.MiddleRight, new Spring2D.Point2( rightButtonX,rightButtonY));
 
 
 		pausedRect = DisplayManager.GetDisplayRect(new Rect(0, 300, 480, 20));

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Spring2D;
 using ValleRa;
 using ValleRa.Math;
 using ValleRa.Physics;
@@ -46,7 +45,7 @@ public class GameHUD_Radar
 		float radarX = 475;
 		float radarY = 5;
 
-		radarDisplay = new MenuButton(null, null, radarSize, radarSize, TextAnchor.UpperRight, new Point2(radarX, radarY));
+		radarDisplay = new MenuButton(null, null, radarSize, radarSize, TextAnchor.UpperRight, new Spring2D.Point2(radarX, radarY));
 
 		texRadarSweep = flightEngine.HUD_RadarSweepTex;
 		texRadarBlip = flightEngine.HUD_RadarBlipTex;

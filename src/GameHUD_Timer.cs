@@ -1,5 +1,4 @@
 using UnityEngine;
-using Spring2D;
 
 /// <summary>
 /// Mission countdown bar next to a timer icon; the bar is placed from the icon's current position,
@@ -39,7 +38,7 @@ public class GameHUD_Timer
 			null, blockRect, false);
 		timerButton = new MenuButton(
 			flightEngine.HUD_TimerIcon, null, iconSize, iconSize, TextAnchor.MiddleCenter,
-			new Point2(buttonPosX, buttonPosY));
+			new Spring2D.Point2(buttonPosX, buttonPosY));
 		timerButton.ExtendOffScreenPosToClearHeight();
 	}
 

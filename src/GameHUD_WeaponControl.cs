@@ -1,5 +1,4 @@
 using UnityEngine;
-using Spring2D;
 
 /// <summary>
 /// Base for one weapon's HUD control; the virtual members return "none" values and are meant to be

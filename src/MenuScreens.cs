@@ -1,8 +1,6 @@
 using UnityEngine;
 using ValleRa;
 using ValleRa.Game;
-using ValleRa.Graphics;
-using ValleRa.Network;
 
 /// <summary>
 /// Static menu state and helpers shared by every menu screen; all members are static, so one set of

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ValleRa;
-using ValleRa.Graphics;
 
 public class MessageBox
 {

@@ -79,7 +79,7 @@ public class MissileFlightModel
     public void Luanch(MissileState.LaunchEnum LaunchCode)
     {
         if (parentFrame != null) {
-            objectFrame.velocity = parentFrame.velocity;
+            objectFrame.SetVelocity(parentFrame.velocity);
 
             if (!missileData.RailLaunched)
                 objectFrame.velocity += -10 * parentFrame.GetOrientationVectorK();

@@ -24,9 +24,7 @@ public class MissileTargeting
                 double cosRearAspectToShooter = pTarget.GetOrientationVectorJ() * targetOffset;
 
                 double aspectFactor = MissileTargeting.GetAspectFactor(pMissile, cosRearAspectToShooter);
-                if (aspectFactor > 0) {
-                    percent *= MissileTargeting.GetRangeFactor(pMissile, range) * aspectFactor;
-                }
+                percent *= MissileTargeting.GetRangeFactor(pMissile, range) * aspectFactor;
             }
         }
         return percent;

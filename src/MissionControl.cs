@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using ValleRa.Math;
 using ValleRa.Game;
-using ValleRa.Graphics.Loader;
 using ValleRa.Physics;
-using ValleRa.Lighting;
 using Random = ValleRa.Math.Random;
 
 //-----------------------------------------------------------------------------

@@ -97,29 +97,29 @@ public class AircraftData_F_16A_82 : AircraftData {
 		NumTotalMissiles = 6;
 		// Launcher slots map to positions by index. Slots alternate left and right, with negative
 		// X on the left, paired with the matching MissileAngles entry.
-		MissilePositions = new Math.Vector3D[6];
-		MissilePositions[0] = new Math.Vector3D(-3.9, -1.1, -0.49);
-		MissilePositions[1] = new Math.Vector3D(+3.9, -1.1, -0.49);
-		MissilePositions[2] = new Math.Vector3D(-3.03, -0.72, -0.5);
-		MissilePositions[3] = new Math.Vector3D(+3.03, -0.72, -0.5);
-		MissilePositions[4] = new Math.Vector3D(-4.85, -1.31, -0.08);
-		MissilePositions[5] = new Math.Vector3D(+4.85, -1.31, -0.08);
-		MissileAngles = new Math.Angles3D[6];
-		MissileAngles[0] = new Math.Angles3D(0.0, -3.0, 0.0);
-		MissileAngles[1] = new Math.Angles3D(0.0, -3.0, 0.0);
-		MissileAngles[2] = new Math.Angles3D(0.0, -3.0, 0.0);
-		MissileAngles[3] = new Math.Angles3D(0.0, -3.0, 0.0);
+		MissilePositions = new ValleRa.Math.Vector3D[6];
+		MissilePositions[0] = new ValleRa.Math.Vector3D(-3.9, -1.1, -0.49);
+		MissilePositions[1] = new ValleRa.Math.Vector3D(+3.9, -1.1, -0.49);
+		MissilePositions[2] = new ValleRa.Math.Vector3D(-3.03, -0.72, -0.5);
+		MissilePositions[3] = new ValleRa.Math.Vector3D(+3.03, -0.72, -0.5);
+		MissilePositions[4] = new ValleRa.Math.Vector3D(-4.85, -1.31, -0.08);
+		MissilePositions[5] = new ValleRa.Math.Vector3D(+4.85, -1.31, -0.08);
+		MissileAngles = new ValleRa.Math.Angles3D[6];
+		MissileAngles[0] = new ValleRa.Math.Angles3D(0.0, -3.0, 0.0);
+		MissileAngles[1] = new ValleRa.Math.Angles3D(0.0, -3.0, 0.0);
+		MissileAngles[2] = new ValleRa.Math.Angles3D(0.0, -3.0, 0.0);
+		MissileAngles[3] = new ValleRa.Math.Angles3D(0.0, -3.0, 0.0);
 		// The wingtip rails are rolled 90 degrees outward, with opposite signs on each side.
-		MissileAngles[4] = new Math.Angles3D(0.0, -2.5, 90.0);
-		MissileAngles[5] = new Math.Angles3D(0.0, -2.5, -90.0);
+		MissileAngles[4] = new ValleRa.Math.Angles3D(0.0, -2.5, 90.0);
+		MissileAngles[5] = new ValleRa.Math.Angles3D(0.0, -2.5, -90.0);
 		
 		NumGunTypes = 1;
 		GunTypeNames = new string[]{"20MM_M61A1"};
 		GunCounts = new int[]{1};
 		GunLoadedMasses = new double[]{136.4};
 		NumTotalGuns = 1;
-		GunPositions = new Math.Vector3D[1];
-		GunPositions[0] = new Math.Vector3D(-0.74, 2.87, 0.17);	//Determined from RF-16
+		GunPositions = new ValleRa.Math.Vector3D[1];
+		GunPositions[0] = new ValleRa.Math.Vector3D(-0.74, 2.87, 0.17);	//Determined from RF-16
 		GunAmmoCounts = new int[]{515};
 		
 		HasRadar = true;
@@ -133,16 +133,16 @@ public class AircraftData_F_16A_82 : AircraftData {
 		// The animation alpha table is authored in degrees and converted to radians on the next
 		// lines. The deflection goes from 0 at 12 degrees AOA to full at 18 degrees.
 		double[,] airAOATableP = {{12.0, 0.0}, {18.0, 1.0}};
-		AnimationTableAlpha = new Math.TablePair(airAOATableP, false);
+		AnimationTableAlpha = new ValleRa.Math.TablePair(airAOATableP, false);
 		AnimationTableAlpha.MultiplyScale(System.Math.PI / 180.0);
 		AnimationAlphaControlRate = 2.0;
 
-		WingtipPositions = new Math.Vector3D[2];
-		WingtipPositions[0] = new Math.Vector3D(-4.58, -1.55, 0.0);
-		WingtipPositions[1] = new Math.Vector3D(+4.58, -1.55, 0.0);
+		WingtipPositions = new ValleRa.Math.Vector3D[2];
+		WingtipPositions[0] = new ValleRa.Math.Vector3D(-4.58, -1.55, 0.0);
+		WingtipPositions[1] = new ValleRa.Math.Vector3D(+4.58, -1.55, 0.0);
 
-		ExhaustPositions = new Math.Vector3D[1];
-		ExhaustPositions[0] = new Math.Vector3D(0.0, -6.10, 0.0);
+		ExhaustPositions = new ValleRa.Math.Vector3D[1];
+		ExhaustPositions[0] = new ValleRa.Math.Vector3D(0.0, -6.10, 0.0);
 		
 		// InitData runs only after every scalar and array above is set, and the Mach and altitude
 		// tables are filled only after it. Setting the tables first would leave them to whatever
@@ -242,7 +242,7 @@ public class AircraftData_F_4E : AircraftData {
 		ReferenceChord = 4.89;
 		// CG offset 1.70 m forward along Y, with Y as the longitudinal axis as the gun and exhaust
 		// positions show. Positions in this class are relative to the model origin.
-		CGPosition = new Math.Vector3D(0.0, 1.70, 0.0);
+		CGPosition = new ValleRa.Math.Vector3D(0.0, 1.70, 0.0);
 		
 		StallSpeed = 76.2;
 		CruiseSpeed = 200.54;
@@ -316,47 +316,47 @@ public class AircraftData_F_4E : AircraftData {
 		NumTotalMissiles = 8;
 		// Indices 0 to 3 are the AIM-9 rails on the wing pylons, and 4 to 7 are the fuselage AIM-7
 		// wells, following the MissileCounts order: type 0 first, then type 1.
-		MissilePositions = new Math.Vector3D[8];
-		MissilePositions[0] = new Math.Vector3D(-2.39, 2.63, -1.12);
-		MissilePositions[1] = new Math.Vector3D(2.39, 2.63, -1.12);
-		MissilePositions[2] = new Math.Vector3D(-1.71, 2.63, -1.12);
-		MissilePositions[3] = new Math.Vector3D(1.71, 2.63, -1.12);
-		MissilePositions[4] = new Math.Vector3D(-0.50, 5.07, -0.94);
-		MissilePositions[5] = new Math.Vector3D(0.50, 5.07, -0.94);
-		MissilePositions[6] = new Math.Vector3D(-1.08, -0.65, -0.97);
-		MissilePositions[7] = new Math.Vector3D(1.08, -0.65, -0.97);
-		MissileAngles = new Math.Angles3D[8];
-		MissileAngles[0] = new Math.Angles3D(0.0, -1.0, 90.0);
-		MissileAngles[1] = new Math.Angles3D(0.0, -1.0, -90.0);
-		MissileAngles[2] = new Math.Angles3D(0.0, -1.0, -90.0);
-		MissileAngles[3] = new Math.Angles3D(0.0, -1.0, 90.0);
+		MissilePositions = new ValleRa.Math.Vector3D[8];
+		MissilePositions[0] = new ValleRa.Math.Vector3D(-2.39, 2.63, -1.12);
+		MissilePositions[1] = new ValleRa.Math.Vector3D(2.39, 2.63, -1.12);
+		MissilePositions[2] = new ValleRa.Math.Vector3D(-1.71, 2.63, -1.12);
+		MissilePositions[3] = new ValleRa.Math.Vector3D(1.71, 2.63, -1.12);
+		MissilePositions[4] = new ValleRa.Math.Vector3D(-0.50, 5.07, -0.94);
+		MissilePositions[5] = new ValleRa.Math.Vector3D(0.50, 5.07, -0.94);
+		MissilePositions[6] = new ValleRa.Math.Vector3D(-1.08, -0.65, -0.97);
+		MissilePositions[7] = new ValleRa.Math.Vector3D(1.08, -0.65, -0.97);
+		MissileAngles = new ValleRa.Math.Angles3D[8];
+		MissileAngles[0] = new ValleRa.Math.Angles3D(0.0, -1.0, 90.0);
+		MissileAngles[1] = new ValleRa.Math.Angles3D(0.0, -1.0, -90.0);
+		MissileAngles[2] = new ValleRa.Math.Angles3D(0.0, -1.0, -90.0);
+		MissileAngles[3] = new ValleRa.Math.Angles3D(0.0, -1.0, 90.0);
 		// The fuselage wells use non-symmetric roll angles, such as 47 against 43 and 50 against
 		// 40, rather than mirrored values.
-		MissileAngles[4] = new Math.Angles3D(2.0, 0.0, 47.0);
-		MissileAngles[5] = new Math.Angles3D(-2.0, 0.0, 43.0);
-		MissileAngles[6] = new Math.Angles3D(0.0, 2.0, 50.0);
-		MissileAngles[7] = new Math.Angles3D(0.0, 2.0, 40.0);
+		MissileAngles[4] = new ValleRa.Math.Angles3D(2.0, 0.0, 47.0);
+		MissileAngles[5] = new ValleRa.Math.Angles3D(-2.0, 0.0, 43.0);
+		MissileAngles[6] = new ValleRa.Math.Angles3D(0.0, 2.0, 50.0);
+		MissileAngles[7] = new ValleRa.Math.Angles3D(0.0, 2.0, 40.0);
 		
 		NumGunTypes = 1;
 		GunTypeNames = new string[]{"20MM_M61A1"};
 		GunCounts = new int[]{1};
 		GunLoadedMasses = new double[]{169.2};
 		NumTotalGuns = 1;
-		GunPositions = new Math.Vector3D[1];
-		GunPositions[0] = new Math.Vector3D(0.0, 9.90, -1.16);
+		GunPositions = new ValleRa.Math.Vector3D[1];
+		GunPositions[0] = new ValleRa.Math.Vector3D(0.0, 9.90, -1.16);
 		GunAmmoCounts = new int[]{639};
 		
 		HasRadar = true;
 		RadarRange = 80000.0 * 1.852;	//80nm
 		HasRWR = true;
 
-		WingtipPositions = new Math.Vector3D[2];
-		WingtipPositions[0] = new Math.Vector3D(-5.84, -1.75, -0.34);
-		WingtipPositions[1] = new Math.Vector3D(5.84, -1.75, -0.34);
+		WingtipPositions = new ValleRa.Math.Vector3D[2];
+		WingtipPositions[0] = new ValleRa.Math.Vector3D(-5.84, -1.75, -0.34);
+		WingtipPositions[1] = new ValleRa.Math.Vector3D(5.84, -1.75, -0.34);
 
-		ExhaustPositions = new Math.Vector3D[2];
-		ExhaustPositions[0] = new Math.Vector3D(-0.65, -3.63, -0.58);
-		ExhaustPositions[1] = new Math.Vector3D(0.65, -3.63, -0.58);
+		ExhaustPositions = new ValleRa.Math.Vector3D[2];
+		ExhaustPositions[0] = new ValleRa.Math.Vector3D(-0.65, -3.63, -0.58);
+		ExhaustPositions[1] = new ValleRa.Math.Vector3D(0.65, -3.63, -0.58);
 		
 		InitData();
 		
@@ -403,7 +403,7 @@ public class AircraftData_F_4E_72 : AircraftData {
 		ReferenceArea = 49.24;
 		ReferenceSpan = 11.79;
 		ReferenceChord = 4.89;
-		CGPosition = new Math.Vector3D(0.0, 1.70, 0.0);
+		CGPosition = new ValleRa.Math.Vector3D(0.0, 1.70, 0.0);
 		
 		StallSpeed = 71.81;
 		CruiseSpeed = 202.42;
@@ -473,32 +473,32 @@ public class AircraftData_F_4E_72 : AircraftData {
 		MissileCounts[1] = 4;
 		MissileTypeNames[1] = "AIM-7E-2";
 		NumTotalMissiles = 8;
-		MissilePositions = new Math.Vector3D[8];
-		MissilePositions[0] = new Math.Vector3D(-2.39, 2.63, -1.12);
-		MissilePositions[1] = new Math.Vector3D(2.39, 2.63, -1.12);
-		MissilePositions[2] = new Math.Vector3D(-1.71, 2.63, -1.12);
-		MissilePositions[3] = new Math.Vector3D(1.71, 2.63, -1.12);
-		MissilePositions[4] = new Math.Vector3D(-0.50, 5.07, -0.94);
-		MissilePositions[5] = new Math.Vector3D(0.50, 5.07, -0.94);
-		MissilePositions[6] = new Math.Vector3D(-1.08, -0.65, -0.97);
-		MissilePositions[7] = new Math.Vector3D(1.08, -0.65, -0.97);
-		MissileAngles = new Math.Angles3D[8];
-		MissileAngles[0] = new Math.Angles3D(0.0, -1.0, 90.0);
-		MissileAngles[1] = new Math.Angles3D(0.0, -1.0, -90.0);
-		MissileAngles[2] = new Math.Angles3D(0.0, -1.0, -90.0);
-		MissileAngles[3] = new Math.Angles3D(0.0, -1.0, 90.0);
-		MissileAngles[4] = new Math.Angles3D(2.0, 0.0, 47.0);
-		MissileAngles[5] = new Math.Angles3D(-2.0, 0.0, 43.0);
-		MissileAngles[6] = new Math.Angles3D(0.0, 2.0, 50.0);
-		MissileAngles[7] = new Math.Angles3D(0.0, 2.0, 40.0);
+		MissilePositions = new ValleRa.Math.Vector3D[8];
+		MissilePositions[0] = new ValleRa.Math.Vector3D(-2.39, 2.63, -1.12);
+		MissilePositions[1] = new ValleRa.Math.Vector3D(2.39, 2.63, -1.12);
+		MissilePositions[2] = new ValleRa.Math.Vector3D(-1.71, 2.63, -1.12);
+		MissilePositions[3] = new ValleRa.Math.Vector3D(1.71, 2.63, -1.12);
+		MissilePositions[4] = new ValleRa.Math.Vector3D(-0.50, 5.07, -0.94);
+		MissilePositions[5] = new ValleRa.Math.Vector3D(0.50, 5.07, -0.94);
+		MissilePositions[6] = new ValleRa.Math.Vector3D(-1.08, -0.65, -0.97);
+		MissilePositions[7] = new ValleRa.Math.Vector3D(1.08, -0.65, -0.97);
+		MissileAngles = new ValleRa.Math.Angles3D[8];
+		MissileAngles[0] = new ValleRa.Math.Angles3D(0.0, -1.0, 90.0);
+		MissileAngles[1] = new ValleRa.Math.Angles3D(0.0, -1.0, -90.0);
+		MissileAngles[2] = new ValleRa.Math.Angles3D(0.0, -1.0, -90.0);
+		MissileAngles[3] = new ValleRa.Math.Angles3D(0.0, -1.0, 90.0);
+		MissileAngles[4] = new ValleRa.Math.Angles3D(2.0, 0.0, 47.0);
+		MissileAngles[5] = new ValleRa.Math.Angles3D(-2.0, 0.0, 43.0);
+		MissileAngles[6] = new ValleRa.Math.Angles3D(0.0, 2.0, 50.0);
+		MissileAngles[7] = new ValleRa.Math.Angles3D(0.0, 2.0, 40.0);
 		
 		NumGunTypes = 1;
 		GunTypeNames = new string[]{"20MM_M61A1"};
 		GunCounts = new int[]{1};
 		GunLoadedMasses = new double[]{169.2};
 		NumTotalGuns = 1;
-		GunPositions = new Math.Vector3D[1];		//Determined from 'F' version of the F-4 model
-		GunPositions[0] = new Math.Vector3D(0.0, 10.20, -1.15);
+		GunPositions = new ValleRa.Math.Vector3D[1];		//Determined from 'F' version of the F-4 model
+		GunPositions[0] = new ValleRa.Math.Vector3D(0.0, 10.20, -1.15);
 		GunAmmoCounts = new int[]{639};
 		
 		HasRadar = true;
@@ -507,17 +507,17 @@ public class AircraftData_F_4E_72 : AircraftData {
 		
 		// A narrow band: the animation goes fully deployed between 13.5 and 14.5 degrees AOA.
 		double[,] airAOATableP = {{13.5, 0.0}, {14.5, 1.0}};
-		AnimationTableAlpha = new Math.TablePair(airAOATableP, false);
+		AnimationTableAlpha = new ValleRa.Math.TablePair(airAOATableP, false);
 		AnimationTableAlpha.MultiplyScale(System.Math.PI / 180.0);
 		AnimationAlphaControlRate = 2.0;
 
-		WingtipPositions = new Math.Vector3D[2];
-		WingtipPositions[0] = new Math.Vector3D(-5.84, -1.75, -0.34);
-		WingtipPositions[1] = new Math.Vector3D(5.84, -1.75, -0.34);
+		WingtipPositions = new ValleRa.Math.Vector3D[2];
+		WingtipPositions[0] = new ValleRa.Math.Vector3D(-5.84, -1.75, -0.34);
+		WingtipPositions[1] = new ValleRa.Math.Vector3D(5.84, -1.75, -0.34);
 
-		ExhaustPositions = new Math.Vector3D[2];
-		ExhaustPositions[0] = new Math.Vector3D(-0.65, -3.63, -0.58);
-		ExhaustPositions[1] = new Math.Vector3D(0.65, -3.63, -0.58);
+		ExhaustPositions = new ValleRa.Math.Vector3D[2];
+		ExhaustPositions[0] = new ValleRa.Math.Vector3D(-0.65, -3.63, -0.58);
+		ExhaustPositions[1] = new ValleRa.Math.Vector3D(0.65, -3.63, -0.58);
 		
 		InitData();
 		

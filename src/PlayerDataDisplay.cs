@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using ValleRa;
 using ValleRa.Game;
-using ValleRa.Graphics;
 
 /// <summary>
 /// Player panel: experience bar, level icon, key count and campaign progress.

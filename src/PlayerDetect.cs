@@ -1,7 +1,6 @@
 using UnityEngine;
 using ValleRa.Math;
 using ValleRa.Game;
-using GameWorld;
 
 public class PlayerDetect
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using ValleRa;
 using ValleRa.Math;
-using ValleRa.Graphics;
 
 /// <summary>
 /// This is the base for the _EG and _SY variants, which change only identity, years, availability

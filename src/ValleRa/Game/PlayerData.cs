@@ -221,7 +221,7 @@ namespace ValleRa.Game
 		public static bool AddYearProgress(int MissionKill)
 		{
 			changed = true;
-			YearProgress += GameWorld.CampaignManager.GetYearProgress(CurrentYear, MissionKill);
+			YearProgress += global::CampaignManager.GetYearProgress(CurrentYear, MissionKill);
 			return _CheckAdvanceYear();
 		}
 
@@ -258,18 +258,18 @@ namespace ValleRa.Game
 		// check to see if we should advance a year
 		private static bool _CheckAdvanceYear()
 		{
-			if (!GameWorld.CampaignManager.IsCampaignFinished())
+			if (!global::CampaignManager.IsCampaignFinished())
 			{
 				if (YearProgress >= ProgressToAdvance)
 				{
 					// Surplus progress is discarded, not carried into the next year.
 					YearProgress = 0;
 					CurrentYear++;
-					if (GameWorld.CampaignManager.GetEarnKey(CurrentYear))
+					if (global::CampaignManager.GetEarnKey(CurrentYear))
 					{
 						_EarnKey();
 					}
-					if (GameWorld.CampaignManager.IsCampaignFinished())
+					if (global::CampaignManager.IsCampaignFinished())
 					{
 						// Finishing the campaign awards a key on top of any year key, so one
 						// advance can give two.

@@ -2,6 +2,12 @@ namespace ValleRa.Math {
 	using System;
 
 	public static class Misc {
+		public const double PI = 3.141592653589793d;
+		public const double halfPI = 1.5707963267948966d;
+		public const double QPI = 0.7853981633974483d;
+		public const double PIO180 = 0.017453292519943295d;
+		public const double deg2rad = 0.017453292519943295d;
+
 		public static T Max<T>(T A, T B) where T : IComparable {
 			if (A.CompareTo(B) >= 0) { 
 				return A;

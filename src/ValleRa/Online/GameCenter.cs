@@ -30,6 +30,11 @@ namespace ValleRa.Online
             if (ConnectedOnline) _ShowHighScore();
         }
 
+        public static void UpdateAchievement(string AchievementID)
+        {
+            UpdateAchievement(AchievementID, 1.0f);
+        }
+
         public static void UpdateAchievement(string AchievementID, float Progress)
         {
             if (ConnectedOnline) _UpdateAchievement(AchievementID, Misc.Clamp(0.0f, 1.0f, Progress));
