@@ -40,8 +40,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys at once: a GameObject leaves the scene and its components lose their
-		/// gameObject; a component leaves its GameObject.
+		/// Destroys at once, sending OnDestroy: a GameObject leaves the scene and its components lose
+		/// their gameObject; a component leaves its GameObject.
 		/// </summary>
 		public static void Destroy(Object pObject)
 		{
@@ -54,6 +54,7 @@ namespace UnityEngine
 			Component c = pObject as Component;
 			if(c != null && c.gameObject != null)
 			{
+				GameObject.Send(c, "OnDestroy");
 				c.gameObject.components.Remove(c);
 				c.gameObject = null;
 			}
@@ -140,16 +141,24 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(pType, true);
 			c.gameObject = this;
 			components.Add(c);
-			for(Type t = pType; t != null && t != typeof(Component); t = t.BaseType)
+			Send(c, "Awake");
+			return c;
+		}
+
+		/// <summary>
+		/// Sends a message (Awake, OnDestroy) to a component whose class declares it.
+		/// </summary>
+		internal static void Send(Component pComponent, string pMessage)
+		{
+			for(Type t = pComponent.GetType(); t != null && t != typeof(Component); t = t.BaseType)
 			{
-				MethodInfo awake = t.GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-				if(awake != null)
+				MethodInfo m = t.GetMethod(pMessage, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+				if(m != null)
 				{
-					awake.Invoke(c, null);
+					m.Invoke(pComponent, null);
 					break;
 				}
 			}
-			return c;
 		}
 
 		public T AddComponent<T>() where T : Component
@@ -226,7 +235,10 @@ namespace UnityEngine
 		{
 			live.Remove(this);
 			foreach(Component c in components)
+			{
+				Send(c, "OnDestroy");
 				c.gameObject = null;
+			}
 			components.Clear();
 		}
 	}

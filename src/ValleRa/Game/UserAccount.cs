@@ -181,7 +181,7 @@ namespace ValleRa.Game
                 ownedAircraftList = new List<string>();
                 foreach (string data in AircraftNameList.Split(delimiter))
                 {
-                    ownedAircraftList.Add(data);
+                    if (data.Length > 0) ownedAircraftList.Add(data);
                 }
             }
             if (boughtAircraftList != null)
