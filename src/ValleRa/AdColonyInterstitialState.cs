@@ -2,7 +2,7 @@ namespace ValleRa
 {
 	public class AdColonyInterstitialState : InterstitialState
 	{
-		private const string AdColonyZoneId = "YOUR_ADCOLONY_ZONE_ID";
+		private const string AdColonyZoneId = AdColonyManager.ZoneIdPrimary;
 		
 		private static bool sInitialized = false;
 		
@@ -10,7 +10,7 @@ namespace ValleRa
 		{
 			m_ProviderName = "adcl";
 			// The flag is static, so shutdown runs once for all instances.
-			if (AdColonyHelper.Initialize() && !sInitialized)
+			if (AdColonyManager.Acquire() && !sInitialized)
 			{
 				sInitialized = true;
 			}
@@ -20,7 +20,7 @@ namespace ValleRa
 		{
 			if (sInitialized)
 			{
-				AdColonyHelper.Shutdown();
+				AdColonyManager.Release();
 			}
 			sInitialized = false;
 		}
@@ -30,7 +30,7 @@ namespace ValleRa
 			try
 			{
 				ResetLoadState();
-				AdColonyHelper.PrepareToShow(1);
+				AdColonyManager.SetRewardMode(1);
 				AdColony.ShowVideoAd(AdColonyZoneId);
 			}
 			catch

@@ -71,7 +71,7 @@ namespace ValleRa
 		{
 			switch (sAdColonyCallBackType) {
 			case AdColonyCallBackType.kAdColonyInterstitialDelegate:
-				AdColonyVideoApi.ShowStatus (true, AdColonyId);
+				AdManager.ReceivedAdOpened (true, AdColonyId);
 				sAdColonyCallBackType = AdColonyCallBackType.kNone;
 				break;
 			case AdColonyCallBackType.kAdColonyRewardedAdDelegate:

@@ -218,8 +218,8 @@ namespace ValleRa
 					// Providers that do not report closing are finished immediately.
 					sInterstitialFinished = !sCurrentProvider.WaitsForClose();
 					sInterstitialsShown++;
-					sCurrentProvider.Show();
 					sLastShownProvider = sCurrentProvider;
+					sCurrentProvider.Show();
 					// Rotation moves on right after showing so the next request loads a different
 					// provider.
 					AdvanceProvider();

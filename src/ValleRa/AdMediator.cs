@@ -432,6 +432,7 @@ namespace ValleRa
 						MoveToRetry ();
 						// Reloads immediately only when there was another provider to move to.
 						if (oldIndex != sproviderIndex) {
+							IsPaused = false;
 							InternalRefresh ();
 						}
 					}

@@ -81,5 +81,14 @@ namespace ValleRa
 			ad1 = null;
 			ad2 = null;
 		}
+
+		/// <summary>
+		/// The banner is hidden: the refresh loop stops at its next wake-up. Unlike StopRefresh the
+		/// ads are kept, as the banner reuses them when it is shown again.
+		/// </summary>
+		public void AmazonAdIsHiding ()
+		{
+			watchingLoop = false;
+		}
 	}
 }

@@ -83,7 +83,7 @@ namespace ValleRa
 				
 				if (m_RefreshTimer != null)
 				{
-					m_RefreshTimer.Initialize(m_AmazonAdControlInterface);
+					m_RefreshTimer.SetAdService(m_AmazonAdControlInterface);
 					m_HasInstance = true;
 					sAmazonAdLoadingEnabled = true;
 				}
@@ -98,7 +98,7 @@ namespace ValleRa
 			
 			if (m_RefreshTimer != null)
 			{
-				m_RefreshTimer.StopRefreshTimer();
+				m_RefreshTimer.StopRefresh();
 				m_RefreshTimer = null;
 			}
 			
@@ -150,7 +150,7 @@ namespace ValleRa
 						
 						if (m_RefreshTimer != null)
 						{
-							m_RefreshTimer.InitialAdRequestMade(m_AmazonAdA, m_AmazonAdB);
+							m_RefreshTimer.SetAds(m_AmazonAdA, m_AmazonAdB);
 						}
 					}
 				}

@@ -8,7 +8,7 @@ namespace ValleRa
 		{
 			m_ProviderName = "alvf";
 			// AppLovin events arrive through EventCallback_AppLovin rather than handlers here.
-			if (AppLovinHelper.Initialize())
+			if (AppLovinManager.Acquire())
 			{
 				sInitialized = true;
 			}
@@ -18,7 +18,7 @@ namespace ValleRa
 		{
 			if (sInitialized)
 			{
-				AppLovinHelper.Shutdown();
+				AppLovinManager.Release();
 			}
 			sInitialized = false;
 		}
