@@ -1,19 +1,13 @@
 namespace ValleRa
 {
     /// <summary>
-    /// Tells listeners that banners were suppressed (true) or allowed again (false). AdMediator
-    /// notifies only on a change.
+    /// Where AdMediator reports that banners were suppressed (true) or allowed again (false), only
+    /// on a change. Nothing in the game listens for it.
     /// </summary>
     public static class AdSuppressionNotifier
     {
-        public static event System.Action<bool> Changed;
-
         public static void Notify(bool paused)
         {
-            if (Changed != null)
-            {
-                Changed(paused);
-            }
         }
     }
 }
