@@ -18,9 +18,13 @@ namespace Host
 		/// </summary>
 		public static readonly Dictionary<string, Type> Levels = new Dictionary<string, Type>
 		{
+			{ MenuScreens.MainScreenLevel, typeof(MainScreen) },
+			{ MenuScreens.DetailScreenLevel, typeof(DetailScreen) },
+			{ MenuScreens.OptionsScreenLevel, typeof(OptionsScreen) },
+			{ MenuScreens.DebriefScreenLevel, typeof(DebriefScreen) },
 		};
 
-		public const string FirstLevel = "MainScreen";
+		public const string FirstLevel = MenuScreens.MainScreenLevel;
 		public const float FrameTime = 1.0f / 30.0f;
 
 		public static bool Running;
@@ -87,6 +91,7 @@ namespace Host
 
 			if(Application.quitRequested)
 			{
+				PlayerPrefs.Save();	// the engine writes the prefs on quit
 				Running = false;
 			}
 			else if(Application.levelToLoad != null)

@@ -20,7 +20,7 @@ public class MissionTests
 	/// <summary>
 	/// Steps the mission and plays the flight's part of the spawn hand-shake; returns the enemies.
 	/// </summary>
-	static List<MissionObject> Fly(MissionControl pMission, double pSeconds)
+	public static List<MissionObject> Fly(MissionControl pMission, double pSeconds)
 	{
 		List<MissionObject> enemies = new List<MissionObject>();
 		for(double t = 0; t < pSeconds; t += 0.02)

@@ -8,13 +8,18 @@ public class ProgressTests
 	/// <summary>
 	/// What a new start forgets: the decrypted strings GameOptions keeps.
 	/// </summary>
-	class Restart : GameOptions
+	public class Restart : GameOptions
 	{
-		public static void Load(string pPrefs)
+		public static void Forget()
 		{
 			playerDataString = null;
 			accountInfoString = null;
 			aircraftListString = null;
+		}
+
+		public static void Load(string pPrefs)
+		{
+			Forget();
 			PlayerPrefs.path = pPrefs;
 			UserAccount.SetAccountInfoString(GetAccountInfoString());
 			UserAccount.SetOwnedAircraftListString(GetAircraftListString());

@@ -43,7 +43,7 @@ namespace ValleRa.InAppBilling
         // the store does not say which item failed; InAppBilling takes an empty SKU as the current one
         private void _PurchaseFailed(string Error, int Response)
         {
-            InAppBilling.SetFail(null, Response == ResponseUserCanceled ? InAppBilling.StatusEnum.Canceled : InAppBilling.StatusEnum.Failed);
+            InAppBilling.SetFail(string.Empty, Response == ResponseUserCanceled ? InAppBilling.StatusEnum.Canceled : InAppBilling.StatusEnum.Failed);
         }
     }
 }
