@@ -22,6 +22,11 @@ namespace Host
 			{ MenuScreens.DetailScreenLevel, typeof(DetailScreen) },
 			{ MenuScreens.OptionsScreenLevel, typeof(OptionsScreen) },
 			{ MenuScreens.DebriefScreenLevel, typeof(DebriefScreen) },
+			{ "Mission01", typeof(FlightEngine) },
+			{ "Mission02", typeof(FlightEngine) },
+			{ "Mission03", typeof(FlightEngine) },
+			{ "Mission04", typeof(FlightEngine) },
+			{ "Mission05", typeof(FlightEngine) },
 		};
 
 		public const string FirstLevel = MenuScreens.MainScreenLevel;

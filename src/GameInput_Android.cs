@@ -47,8 +47,8 @@ public class GameInput_Android : GameInput
 
 	public override void Start()
 	{
-		CenterInput();
 		_InitFilter();
+		CenterInput();
 	}
 	
 	public override void SetScale (float xScale, float yScale)

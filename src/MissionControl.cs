@@ -1203,8 +1203,7 @@ public class MissionTimer
 
     public override string ToString()
     {
-        int seconds = Convert.ToInt32(Math.Ceiling(timeSecond));
-        return _GetString(timeMinute, seconds);
+        return GetString(timeLeft);
     }
 
     public double GetTimeLeft()

@@ -129,6 +129,36 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// The rotation whose local +z looks along pForward with local +y toward pUpwards.
+		/// </summary>
+		public static Quaternion LookRotation(Vector3 pForward, Vector3 pUpwards)
+		{
+			Vector3 z = pForward;
+			z.Normalize();
+			Vector3 x = new Vector3(pUpwards.y * z.z - pUpwards.z * z.y, pUpwards.z * z.x - pUpwards.x * z.z, pUpwards.x * z.y - pUpwards.y * z.x);
+			x.Normalize();
+			Vector3 y = new Vector3(z.y * x.z - z.z * x.y, z.z * x.x - z.x * x.z, z.x * x.y - z.y * x.x);
+			float trace = x.x + y.y + z.z;
+			if(trace > 0f)
+			{
+				float s = 0.5f / (float)Math.Sqrt(trace + 1f);
+				return new Quaternion((y.z - z.y) * s, (z.x - x.z) * s, (x.y - y.x) * s, 0.25f / s);
+			}
+			if(x.x > y.y && x.x > z.z)
+			{
+				float s = 2f * (float)Math.Sqrt(1f + x.x - y.y - z.z);
+				return new Quaternion(0.25f * s, (y.x + x.y) / s, (z.x + x.z) / s, (y.z - z.y) / s);
+			}
+			if(y.y > z.z)
+			{
+				float s = 2f * (float)Math.Sqrt(1f + y.y - x.x - z.z);
+				return new Quaternion((y.x + x.y) / s, 0.25f * s, (z.y + y.z) / s, (z.x - x.z) / s);
+			}
+			float t = 2f * (float)Math.Sqrt(1f + z.z - x.x - y.y);
+			return new Quaternion((z.x + x.z) / t, (z.y + y.z) / t, 0.25f * t, (x.y - y.x) / t);
+		}
+
+		/// <summary>
 		/// Rotates a vector: v + w·t + q×t with t = 2·(q×v).
 		/// </summary>
 		public static Vector3 operator *(Quaternion pQ, Vector3 pV)

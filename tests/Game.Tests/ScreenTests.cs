@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Host;
@@ -131,15 +130,12 @@ public class ScreenTests
 	public void FlyShowsTheLoadingScreenAndLoadsTheCampaignsMission()
 	{
 		NewInstall();
-		StringWriter output = new StringWriter();
-		Engine.Output = output;
 		Rect fly = Screens.Find("ButtonFly");
 		Engine.Tap(fly.x + 0.5f * fly.width, fly.y + 0.5f * fly.height);
 		Assert.Contains("Loading data, please wait...", Screens.Text());
 		Assert.Equal("loading50", GameEngine.LoadingScreenTex.name);
 		Engine.Frames(60);
-		Engine.Output = System.Console.Out;
-		Assert.Contains("level Mission04 ", output.ToString());
+		Assert.Equal("Mission04", Application.loadedLevelName);
 	}
 
 	[Fact]
