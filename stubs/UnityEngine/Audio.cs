@@ -103,8 +103,6 @@ namespace UnityEngine
 
 	public enum AudioVelocityUpdateMode
 	{
-		Auto,
-		Fixed,
-		Dynamic
+		Fixed
 	}
 }

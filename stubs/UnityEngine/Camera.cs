@@ -17,7 +17,6 @@ namespace UnityEngine
 		/// Vertical field of view, degrees.
 		/// </summary>
 		public float fieldOfView { get; set; } = 60f;
-		public float nearClipPlane { get; set; } = 0.3f;
 
 		/// <summary>
 		/// Projects a world point onto the Screen.width x Screen.height screen: pixels from the

@@ -190,14 +190,12 @@ namespace UnityEngine
 	public enum ScaleMode
 	{
 		StretchToFill,
-		ScaleAndCrop,
 		ScaleToFit
 	}
 
 	public enum ImagePosition
 	{
 		ImageLeft,
-		ImageAbove,
 		ImageOnly,
 		TextOnly
 	}

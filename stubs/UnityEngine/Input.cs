@@ -59,7 +59,6 @@ namespace UnityEngine
 	/// </summary>
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
 		public TouchPhase phase { get; set; }
 	}

@@ -161,11 +161,6 @@ namespace UnityEngine
 			}
 		}
 
-		public T AddComponent<T>() where T : Component
-		{
-			return (T)AddComponent(typeof(T));
-		}
-
 		/// <summary>
 		/// The first component whose class name is pTypeName, or null.
 		/// </summary>

@@ -118,47 +118,22 @@ namespace UnityEngine
 			return store.ContainsKey(pKey);
 		}
 
-		public static void DeleteKey(string pKey)
-		{
-			store.Remove(pKey);
-		}
-
-		public static void DeleteAll()
-		{
-			store.Clear();
-		}
-
 		public static int GetInt(string pKey)
 		{
-			return GetInt(pKey, 0);
-		}
-
-		public static int GetInt(string pKey, int pDefault)
-		{
 			object v;
-			return store.TryGetValue(pKey, out v) && v is int ? (int)v : pDefault;
+			return store.TryGetValue(pKey, out v) && v is int ? (int)v : 0;
 		}
 
 		public static float GetFloat(string pKey)
 		{
-			return GetFloat(pKey, 0f);
-		}
-
-		public static float GetFloat(string pKey, float pDefault)
-		{
 			object v;
-			return store.TryGetValue(pKey, out v) && v is float ? (float)v : pDefault;
+			return store.TryGetValue(pKey, out v) && v is float ? (float)v : 0f;
 		}
 
 		public static string GetString(string pKey)
 		{
-			return GetString(pKey, "");
-		}
-
-		public static string GetString(string pKey, string pDefault)
-		{
 			object v;
-			return store.TryGetValue(pKey, out v) && v is string ? (string)v : pDefault;
+			return store.TryGetValue(pKey, out v) && v is string ? (string)v : "";
 		}
 
 		public static void SetInt(string pKey, int pValue)
