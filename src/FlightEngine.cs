@@ -294,7 +294,8 @@ public class FlightEngine : MonoBehaviour
 				station += data.MissileCounts[missile.positionIndex] - missile.count;
 				missile.FireMissile();
 				MissileObject launched = (MissileObject)new GameObject(missile.weaponData.TypeName, typeof(MissileObject)).GetComponent("MissileObject");
-				launched.Launch((MissileData)missile.weaponData, Aircraft, data.MissilePositions[station], data.MissileAngles[station], control.lauchCode,
+				Angles3D angles = data.MissileAngles != null ? data.MissileAngles[station] : new Angles3D();
+				launched.Launch((MissileData)missile.weaponData, Aircraft, data.MissilePositions[station], angles, control.lauchCode,
 					Aircraft.IsPlayerObject() ? Aircraft.CurrentTarget : playerAircraft, flightSounds);
 				MissileList.Add(launched);
 				Aircraft.UpdateMissileState();

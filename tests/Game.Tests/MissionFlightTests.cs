@@ -135,6 +135,20 @@ public class MissionFlightTests
 	}
 
 	[Fact]
+	public void AMissileFiredWithoutALockFails()
+	{
+		FlightEngine flight = TakeOff("MiG-21F_SY");
+		Hold("HUD_WeaponSRMTex", 1);
+		MissileObject missile = flight.MissileList.Single();
+		Assert.Equal(MissileState.LaunchEnum.Fail, missile.flightModel.State.launchCode);
+		Assert.Null(missile.targetAircraft);
+		Engine.Frames(600);
+		Assert.Empty(flight.MissileList);
+		Assert.Equal(MissileState.StatusEnum.FailedToHit, missile.flightModel.State.seekerStatus);
+		Assert.Equal(0, GameEngine.Mission.Kills);
+	}
+
+	[Fact]
 	public void ADecoyIsReleased()
 	{
 		FlightEngine flight = TakeOff("F-15A_Baz");
