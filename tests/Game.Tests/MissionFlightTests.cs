@@ -138,6 +138,12 @@ public class MissionFlightTests
 	public void AMissileFiredWithoutALockFails()
 	{
 		FlightEngine flight = TakeOff("MiG-21F_SY");
+		for(int i = 0; i < 90; i++)
+		{
+			foreach(AircraftObject enemy in flight.AircraftList.Skip(1))
+				enemy.GetFrame().position = flight.playerFrame.position - 3000 * flight.playerFrame.GetOrientationVectorJ();
+			Engine.Frame();
+		}
 		Hold("HUD_WeaponSRMTex", 1);
 		MissileObject missile = flight.MissileList.Single();
 		Assert.Equal(MissileState.LaunchEnum.Fail, missile.flightModel.State.launchCode);
