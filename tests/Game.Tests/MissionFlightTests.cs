@@ -38,12 +38,6 @@ public class MissionFlightTests
 		return enemy;
 	}
 
-	static void Hold(string pButton, int pFrames)
-	{
-		Rect r = Screens.Find(pButton);
-		Engine.Hold(r.x + 0.5f * r.width, r.y + 0.5f * r.height, pFrames);
-	}
-
 	[Fact]
 	public void AMissionStartsWithTheChosenAircraftAndTheHudShowsIt()
 	{
@@ -101,7 +95,7 @@ public class MissionFlightTests
 	{
 		FlightEngine flight = TakeOff("Spitfire9e_IL");
 		AircraftObject enemy = Ahead(flight, 250);
-		Hold("HUD_WeaponGunTex", 30);
+		Screens.Hold("HUD_WeaponGunTex", 30);
 		Assert.True(enemy.IsKilled());
 		Assert.DoesNotContain(enemy, flight.AircraftList);
 		Assert.Equal(1, GameEngine.Mission.Kills);
@@ -120,7 +114,7 @@ public class MissionFlightTests
 			Engine.Frame();
 		}
 		Assert.Contains("99%", Screens.Text());
-		Hold("HUD_WeaponSRMTex", 1);
+		Screens.Hold("HUD_WeaponSRMTex", 1);
 		MissileObject missile = flight.MissileList.Single();
 		Assert.Same(enemy, missile.targetAircraft);
 		Assert.Equal(MissileState.LaunchEnum.AutoHit, missile.flightModel.State.launchCode);
@@ -144,7 +138,7 @@ public class MissionFlightTests
 				enemy.GetFrame().position = flight.playerFrame.position - 3000 * flight.playerFrame.GetOrientationVectorJ();
 			Engine.Frame();
 		}
-		Hold("HUD_WeaponSRMTex", 1);
+		Screens.Hold("HUD_WeaponSRMTex", 1);
 		MissileObject missile = flight.MissileList.Single();
 		Assert.Equal(MissileState.LaunchEnum.Fail, missile.flightModel.State.launchCode);
 		Assert.Null(missile.targetAircraft);
@@ -159,7 +153,7 @@ public class MissionFlightTests
 	{
 		FlightEngine flight = TakeOff("F-15A_Baz");
 		int decoys = flight.playerAircraft.LoadedDecoys.count;
-		Hold("HUD_WeaponDecoyTex", 1);
+		Screens.Hold("HUD_WeaponDecoyTex", 1);
 		Assert.Equal(decoys - 1, flight.playerAircraft.LoadedDecoys.count);
 		Assert.Contains("x" + (decoys - 1), Screens.Text());
 	}
@@ -169,17 +163,17 @@ public class MissionFlightTests
 	{
 		FlightEngine flight = TakeOff("Spitfire9e_IL");
 		Ahead(flight, 1000);
-		Hold("HUD_PauseTex", 1);
+		Screens.Hold("HUD_PauseTex", 1);
 		Engine.Frames(20);
 		Assert.True(GameEngine.Paused);
 		Vector3D where = flight.playerFrame.position;
 		double time = GameEngine.Mission.GetTime();
-		Hold("HUD_rightIcon", 1);
+		Screens.Hold("HUD_rightIcon", 1);
 		Engine.Frames(20);
 		Assert.NotSame(flight.playerAircraft, flight.cameraScript.targetAircraft);
 		Assert.Equal(where.y, flight.playerFrame.position.y);
 		Assert.Equal(time, GameEngine.Mission.GetTime());
-		Hold("HUD_PlayTex", 1);
+		Screens.Hold("HUD_PlayTex", 1);
 		Engine.Frames(20);
 		Assert.False(GameEngine.Paused);
 		Assert.Same(flight.playerAircraft, flight.cameraScript.targetAircraft);

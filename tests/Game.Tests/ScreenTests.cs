@@ -130,8 +130,7 @@ public class ScreenTests
 	public void FlyShowsTheLoadingScreenAndLoadsTheCampaignsMission()
 	{
 		NewInstall();
-		Rect fly = Screens.Find("ButtonFly");
-		Engine.Tap(fly.x + 0.5f * fly.width, fly.y + 0.5f * fly.height);
+		Screens.Hold("ButtonFly", 1);
 		Assert.Contains("Loading data, please wait...", Screens.Text());
 		Assert.Equal("loading50", GameEngine.LoadingScreenTex.name);
 		Engine.Frames(60);

@@ -33,12 +33,20 @@ public static class Screens
 	}
 
 	/// <summary>
+	/// Holds a touch on the button drawn with this icon for some frames, then releases it.
+	/// </summary>
+	public static void Hold(string pTexture, int pFrames)
+	{
+		Rect r = Find(pTexture);
+		Engine.Hold(r.x + 0.5f * r.width, r.y + 0.5f * r.height, pFrames);
+	}
+
+	/// <summary>
 	/// Taps the button drawn with this icon, then lets the screen settle.
 	/// </summary>
 	public static void Press(string pTexture)
 	{
-		Rect r = Find(pTexture);
-		Engine.Tap(r.x + 0.5f * r.width, r.y + 0.5f * r.height);
+		Hold(pTexture, 1);
 		Engine.Frames(40);
 	}
 
