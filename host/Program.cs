@@ -150,7 +150,6 @@ namespace Host
 				case "tap": Tap(_F(a[1]), _F(a[2])); break;
 				case "hold": Hold(_F(a[1]), _F(a[2]), int.Parse(a[3])); break;
 				case "tilt": Input.acceleration = new Vector3(_F(a[1]), _F(a[2]), _F(a[3])); break;
-				case "axis": Input.SetAxis(a[1], _F(a[2])); break;
 				case "show": Show(); break;
 				case "quit": Running = false; break;
 				default: Output.WriteLine("unknown command: " + line); break;

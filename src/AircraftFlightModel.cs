@@ -322,8 +322,8 @@ private double _GetJetEngineThrust(double mach) {
 }
 
 /// <summary>
-/// Thrust is power divided by forward speed, capped at the static thrust. Below 1 m/s the raw power
-/// is used before that cap.
+/// Thrust is power divided by forward speed, capped at the static thrust, times the throttle. Below
+/// 1 m/s the raw power is used before that cap.
 /// </summary>
 private double _GetPropEngineThrust() {
 	Vector3D bodyVel = objectFrame.GetBodyVelocity();
@@ -335,6 +335,7 @@ private double _GetPropEngineThrust() {
 	double thrust = speedExponent * aircraftData.pPropEngine.PropEnginePower;
 	thrust *= aircraftData.EngineAltitudeTable.Interpolate(objectFrame.position.z);
 	thrust = Math.Min(thrust, aircraftData.pPropEngine.PropMaxStaticThrust);
+	thrust *= Control.throttle.currentSetting;
 	
 	// limitation above flight ceiling (for artificial climbing)
 	thrust *= _GetLimitedValue(objectFrame.position.z, aircraftData.Ceiling);

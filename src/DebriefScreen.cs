@@ -13,6 +13,7 @@ public class DebriefScreen : MenuScreen
 	private string report;
 	private AircraftData flown;
 	private MenuButton continueButton;
+	private bool continuing;
 
 	protected override AircraftData ShownAircraft
 	{
@@ -60,15 +61,28 @@ public class DebriefScreen : MenuScreen
 		continueButton = AddButton("ButtonContinue", TextAnchor.LowerRight, MenuScreens.ButtonAlignRightX, MenuScreens.ButtonAlignBottomY);
 	}
 
+	/// <summary>
+	/// Leaves for the main screen once the interstitial shown on continue has closed.
+	/// </summary>
+	protected override void Update()
+	{
+		base.Update();
+		if(continuing && AdManager.IsInterstitialFinished())
+		{
+			continuing = false;
+			Leave(MenuScreens.MainScreenLevel);
+		}
+	}
+
 	protected override void DrawScreen()
 	{
-		Label(5, 50, 470, 20, result);
-		Label(5, 75, 470, 200, report);
+		Label(5, 80, 470, 20, result);
+		Label(5, 100, 470, 150, report);
 		if(continueButton.DrawButton(true, false))
 		{
 			if(AdManager.IsInterstitialReady())
 				AdManager.ShowInterstitial();
-			Leave(MenuScreens.MainScreenLevel);
+			continuing = true;
 		}
 	}
 }

@@ -4,8 +4,8 @@ using ValleRa.Game;
 using ValleRa.InAppBilling;
 
 /// <summary>
-/// The aircraft roster: browse the active list, see each aircraft's stats, choose an owned one,
-/// and unlock a locked one with a key or buy it.
+/// The aircraft roster: browse the active list, see each aircraft's stats and description, choose
+/// an owned one, and unlock a locked one with a key or buy it.
 /// </summary>
 public class DetailScreen : MenuScreen
 {
@@ -46,10 +46,26 @@ public class DetailScreen : MenuScreen
 		}
 	}
 
+	/// <summary>
+	/// The purchase is checked once a frame: each check counts towards the store's no-answer wait.
+	/// </summary>
 	protected override void Update()
 	{
 		base.Update();
 		InAppBilling.CheckRestoreStatus();
+		string message;
+		if(buying && !InAppBilling.IsTransactionInProgress() && InAppBilling.CheckPurchaseStatus(out message))
+		{
+			buying = false;
+			_Show(current);
+			ShowMessage(message != null ? message : ShownAircraft.DisplayName + " bought.");
+			if(PlayerData.HideAds)
+			{
+				BannerAds.CheckBannerAds();
+				AdMediator.Stop();
+				AdManager.Shutdown();
+			}
+		}
 	}
 
 	protected override void DrawScreen()
@@ -57,13 +73,13 @@ public class DetailScreen : MenuScreen
 		AircraftData aircraft = ShownAircraft;
 		bool owned = UserAccount.IsAircraftOwned(current);
 
-		Label(75, 60, 330, 20, AircraftStatsBasic.GetAircraftFullTitle(aircraft));
-		Label(75, 80, 330, 45, AircraftStatsBasic.GetQuickStatText(aircraft));
+		Label(75, 80, 330, 20, AircraftStatsBasic.GetAircraftFullTitle(aircraft));
+		Label(75, 100, 330, 30, AircraftStatsBasic.GetQuickStatText(aircraft));
 		statBars[0].Draw(AircraftStatsBasic.GetAircraftSPD(aircraft));
 		statBars[1].Draw(AircraftStatsBasic.GetAircraftAGL(aircraft));
 		statBars[2].Draw(AircraftStatsBasic.GetAircraftWPN(aircraft));
 		statBars[3].Draw(AircraftStatsBasic.GetAircraftDEF(aircraft));
-		Label(240, 128, 170, 110,
+		Label(240, 130, 170, 110,
 			"Thrust/weight: " + AircraftStatsDetail.GetThrustToWeightRatio(aircraft).ToString("0.00") +
 			"\nWing loading: " + AircraftStatsDetail.GetWingLoading(aircraft).ToString("0") + " kg/m2" +
 			"\nTurn rate: " + AircraftStatsDetail.GetMaxTurnRate(aircraft).ToString("0.0") + " deg/s" +
@@ -71,6 +87,7 @@ public class DetailScreen : MenuScreen
 			"\nMissiles: " + AircraftStatsDetail.GetMissileDisplayNameWithNone(aircraft, 0) + ", " + AircraftStatsDetail.GetMissileDisplayNameWithNone(aircraft, 1) +
 			"\nCountermeasures: " + AircraftStatsDetail.GetCounterMeasureName(aircraft));
 		Label(75, 240, 330, 20, owned ? (current == GameOptions.SelectedAircraftIndex ? "Selected" : "Owned") : "Locked: unlock with a key or buy");
+		Label(75, 260, 265, 55, aircraft.Desc);
 
 		if(prevButton.DrawButton(true, false))
 			_Show(AircraftDataManager.GetPrevActiveAircraftType(current));
@@ -99,19 +116,6 @@ public class DetailScreen : MenuScreen
 			else
 				ShowMessage("The store is not available.");
 		}
-		string message;
-		if(buying && !InAppBilling.IsTransactionInProgress() && InAppBilling.CheckPurchaseStatus(out message))
-		{
-			buying = false;
-			_Show(current);
-			ShowMessage(message != null ? message : aircraft.DisplayName + " bought.");
-			if(PlayerData.HideAds)
-			{
-				BannerAds.CheckBannerAds();
-				AdMediator.Stop();
-				AdManager.Shutdown();
-			}
-		}
 	}
 
 	/// <summary>
@@ -121,6 +125,9 @@ public class DetailScreen : MenuScreen
 	{
 		current = Index;
 		if(UserAccount.IsAircraftOwned(current))
+		{
 			GameOptions.SelectedAircraftIndex = current;
+			GameOptions.SetString(GameOptions.PlayerAircraftKey, ShownAircraft.TypeName);
+		}
 	}
 }

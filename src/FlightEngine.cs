@@ -74,6 +74,7 @@ public class FlightEngine : MonoBehaviour
 		GameEngine.InFlight = true;
 		GameEngine.Paused = false;
 		MenuScreens.EnableAllButtons();
+		GameEngine.InitEmptyObj();
 
 		flightSounds = new FlightSounds();
 		flightEffects = new FlightEffects();
@@ -424,7 +425,8 @@ public class FlightEngine : MonoBehaviour
 
 	private static void _Explode(GameObject Effect, Transform Where)
 	{
-		if(Effect != null)
-			Object.Instantiate(Effect, Where.position, Where.rotation);
+		GameObject effect = GameObjects.CreateGameObject(Effect, Where.position, Where.rotation);
+		if(effect != null)
+			effect.transform.parent = GameEngine.EmptyObj.transform;
 	}
 }

@@ -44,8 +44,8 @@ public class MainScreen : MenuScreen
 	}
 
 	/// <summary>
-	/// Options, saved progress, campaign, screen layout, springs, shared art, music, the store and
-	/// the ads, in the order the menu classes need them.
+	/// Options, saved progress, the chosen aircraft, campaign, screen layout, springs, shared art,
+	/// music, the store and the ads, in the order the menu classes need them.
 	/// </summary>
 	private static void _StartGame()
 	{
@@ -53,6 +53,9 @@ public class MainScreen : MenuScreen
 		UserAccount.SetAccountInfoString(GameOptions.GetAccountInfoString());
 		UserAccount.SetOwnedAircraftListString(GameOptions.GetAircraftListString());
 		PlayerData.SetPlayerDataString(GameOptions.GetPlayerDataString());
+		int chosen = AircraftDataManager.GetAircraftIndex(GameOptions.GetString(GameOptions.PlayerAircraftKey));
+		if(chosen >= 0 && UserAccount.IsAircraftOwned(chosen))
+			GameOptions.SelectedAircraftIndex = chosen;
 
 		CampaignManager.SetCurrentCampaign(PlayerData.CurrentCampaignName);
 		if(PlayerData.NewPlayerData)

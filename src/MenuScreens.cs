@@ -157,6 +157,7 @@ public class MenuScreens
 			if(_AddAircraftOwned(AircraftTypeName))
 			{
 				PlayerData.BuyAircraft();
+				Achievements.CheckBuyAchievements(AircraftDataManager.GetAircraftIndex(AircraftTypeName));
 
 				GameOptions.SetAccountInfoString(UserAccount.GetAccountInfoString());
 

@@ -10,7 +10,6 @@ public class MissileObject : MonoBehaviour
 	public MissileFlightModel flightModel;
 	public MissileData missileData;
 	public bool playerMissile;
-	public AircraftObject shooter;
 	public AircraftObject targetAircraft;
 	public Transform myTransform;
 
@@ -24,7 +23,6 @@ public class MissileObject : MonoBehaviour
 		MissileState.LaunchEnum pLaunchCode, AircraftObject pTarget, FlightSounds pSounds)
 	{
 		missileData = pData;
-		shooter = pShooter;
 		playerMissile = pShooter.IsPlayerObject();
 		targetAircraft = pTarget;
 		myTransform = transform;

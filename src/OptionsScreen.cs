@@ -30,7 +30,7 @@ public class OptionsScreen : MenuScreen
 
 	private static Rect _Row(int Row, float Width)
 	{
-		return new Rect(240, 50 + 32 * Row, Width, 20);
+		return new Rect(240, 80 + 28 * Row, Width, 20);
 	}
 
 	private MenuSlider _Slider(int Row, float Min, float Max)
@@ -41,12 +41,12 @@ public class OptionsScreen : MenuScreen
 
 	protected override void DrawScreen()
 	{
-		Label(60, 50, 170, 20, "Sound volume " + GameOptions.SoundVolume.ToString("0.00"));
-		Label(60, 82, 170, 20, "Music volume " + GameOptions.MusicVolume.ToString("0.00"));
-		Label(60, 114, 170, 20, "Pitch sensitivity " + GameOptions.PitchScale.ToString("0.00"));
-		Label(60, 146, 170, 20, "Roll sensitivity " + GameOptions.RollScale.ToString("0.00"));
-		Label(60, 178, 170, 20, "No year limit: " + (GameOptions.GetBool(GameOptions.DisableYearLimitKey) ? "on" : "off"));
-		Label(60, 210, 170, 20, "Full aircraft list: " + (GameOptions.GetBool(GameOptions.DisplayFullListKey) ? "on" : "off"));
+		Label(60, 80, 170, 20, "Sound volume " + GameOptions.SoundVolume.ToString("0.00"));
+		Label(60, 108, 170, 20, "Music volume " + GameOptions.MusicVolume.ToString("0.00"));
+		Label(60, 136, 170, 20, "Pitch sensitivity " + GameOptions.PitchScale.ToString("0.00"));
+		Label(60, 164, 170, 20, "Roll sensitivity " + GameOptions.RollScale.ToString("0.00"));
+		Label(60, 192, 170, 20, "No year limit: " + (GameOptions.GetBool(GameOptions.DisableYearLimitKey) ? "on" : "off"));
+		Label(60, 220, 170, 20, "Full aircraft list: " + (GameOptions.GetBool(GameOptions.DisplayFullListKey) ? "on" : "off"));
 
 		GameOptions.SoundVolume = _Set(GameOptions.SoundVolumeKey, soundSlider.Draw(GameOptions.SoundVolume));
 		float music = musicSlider.Draw(GameOptions.MusicVolume);

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine): Input, fed by the host instead of a device.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -8,7 +7,6 @@ namespace UnityEngine
 	/// </summary>
 	public static class Input
 	{
-		private static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		private static Touch[] myTouches = new Touch[0];
 		private static readonly Compass myCompass = new Compass();
 
@@ -37,20 +35,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The value last given to SetAxis for this name, else 0.
+		/// A virtual axis such as "Horizontal"; this device has no joystick or keys, so it is 0.
 		/// </summary>
 		public static float GetAxis(string pAxisName)
 		{
-			float v;
-			return axes.TryGetValue(pAxisName, out v) ? v : 0f;
-		}
-
-		/// <summary>
-		/// Sets a virtual axis such as "Horizontal" or "Vertical" (host hook).
-		/// </summary>
-		public static void SetAxis(string pAxisName, float pValue)
-		{
-			axes[pAxisName] = pValue;
+			return 0f;
 		}
 	}
 

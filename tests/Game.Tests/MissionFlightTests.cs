@@ -104,6 +104,17 @@ public class MissionFlightTests
 	}
 
 	[Fact]
+	public void APropAircraftFliesFasterWithTheThrottleAtFast()
+	{
+		FlightEngine flight = TakeOff("Spitfire9e_IL");
+		Engine.Frames(152);
+		double normal = flight.playerAircraft.aircraftState.speedIAS;
+		flight = TakeOff("Spitfire9e_IL");
+		Screens.Hold("HUD_FastTex", 150);
+		Assert.True(flight.playerAircraft.aircraftState.speedIAS > normal);
+	}
+
+	[Fact]
 	public void AMissileFiredAtALockedEnemyFliesToItAndHits()
 	{
 		FlightEngine flight = TakeOff("F-15A_Baz");

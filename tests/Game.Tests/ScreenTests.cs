@@ -67,7 +67,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void AKeyUnlocksTheShownAircraftAndItStaysUnlocked()
+	public void AKeyUnlocksTheShownAircraftAndItStaysUnlockedAndChosen()
 	{
 		string prefs = NewInstall();
 		Screens.Press("ButtonAircraft");
@@ -89,6 +89,8 @@ public class ScreenTests
 		Screens.Start(prefs);
 		Assert.True(UserAccount.IsAircraftOwned("P-51D_IL"));
 		Assert.Equal(0, PlayerData.NumKeys);
+		Assert.Equal(AircraftDataManager.GetAircraftIndex("P-51D_IL"), GameOptions.SelectedAircraftIndex);
+		Assert.Contains("Aircraft: P-51D Mustang", Screens.Text());
 	}
 
 	[Fact]
