@@ -301,6 +301,7 @@ private double _GetJetEngineThrust(double mach) {
 	if (aircraftData.hasAfterburner && aircraftData.WetThrustTable != null) {
 		// Above the afterburner threshold the wet table takes the raw throttle; below it, throttle
 		// is rescaled to 0..1 of dry thrust.
+		State.isOnAfterburner = throttle > aircraftData.AfterburnerThreshhold;
 		if (throttle > aircraftData.AfterburnerThreshhold) {
 			// use wet
 			thrust = aircraftData.WetThrustTable.Interpolate(mach) * throttle * _GetLimitedValue(mach,aircraftData.MachLimit);

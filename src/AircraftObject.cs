@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using ValleRa.Math;
 using ValleRa.Physics;
@@ -28,11 +29,17 @@ public class AircraftObject : MonoBehaviour
 
 	private MissionObject missionObject;
 	private AudioSource engineSound;
+	private AudioClip engineClip, afterburnerClip;
+	private List<GameObject> effects = new List<GameObject>();
+	private List<Vector3D> effectPositions = new List<Vector3D>();
+	private List<GameObject> afterburnerEffects = new List<GameObject>();
+	private List<GameObject> gunEffects = new List<GameObject>();
 
 	/// <summary>
-	/// Puts the mission's aircraft in the air with its guns, missiles and decoys loaded.
+	/// Puts the mission's aircraft in the air with its guns, missiles and decoys loaded, its
+	/// effects at their body positions and its sounds.
 	/// </summary>
-	public void Init(MissionObject pMissionObject, FlightSounds pSounds)
+	public void Init(MissionObject pMissionObject, FlightSounds pSounds, FlightEffects pEffects)
 	{
 		missionObject = pMissionObject;
 		flightModel = new AircraftFlightModel(pMissionObject);
@@ -61,13 +68,19 @@ public class AircraftObject : MonoBehaviour
 		cannonSound = pSounds.InstantiateNewCannonSrc();
 		if(engineSound != null)
 		{
-			engineSound.clip = aircraftData.pPropEngine != null ? pSounds.clipPropEngine : pSounds.clipEngine;
+			engineSound.clip = engineClip = aircraftData.pPropEngine != null ? pSounds.clipPropEngine : pSounds.clipEngine;
 			engineSound.loop = true;
 			engineSound.volume = 0.5f * GameOptions.SoundVolume;
 			engineSound.Play();
 		}
 		if(cannonSound != null)
-			cannonSound.clip = pSounds.clipCannon;
+			cannonSound.clip = LoadedGuns != null && ((GunData)LoadedGuns[0].weaponData).GunFireSound == "Vulcan" ? pSounds.clipVulcan : pSounds.clipCannon;
+		afterburnerClip = pSounds.clipAfterburner;
+		_AddEffects(pEffects.prefabWingtipVortex, aircraftData.WingtipPositions, null);
+		_AddEffects(pEffects.prefabAircraftExhaustTrail, aircraftData.ExhaustPositions, null);
+		_AddEffects(aircraftData.UseSmallAfterburnerEffect ? pEffects.prefabAfterburnerSmall : pEffects.prefabAfterburner, aircraftData.ExhaustPositions, afterburnerEffects);
+		_AddEffects(pEffects.prefabGunFire, aircraftData.GunPositions, gunEffects);
+		_AddEffects(pEffects.prefabGunSmoke, aircraftData.GunPositions, gunEffects);
 		UpdateTransform();
 	}
 
@@ -133,16 +146,56 @@ public class AircraftObject : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The Unity pose follows the simulation.
+	/// The Unity pose and the effects follow the simulation; the afterburner and the guns show
+	/// while they burn and fire, and the engine sounds the afterburner while it burns.
 	/// </summary>
 	public void UpdateTransform()
 	{
 		myTransform.position = Coordinates.ValleRaEngine.toUnity(GetFrame().position);
 		myTransform.rotation = Coordinates.ValleRaEngine.toUnity(GetFrame().GetOrientation());
+		for(int i = 0; i < effects.Count; i++)
+		{
+			effects[i].transform.position = Coordinates.ValleRaEngine.toUnity(GetFrame().GetWorldPosition(effectPositions[i]));
+			effects[i].transform.rotation = myTransform.rotation;
+		}
+		foreach(GameObject effect in afterburnerEffects)
+			effect.active = aircraftState.isOnAfterburner;
+		foreach(GameObject effect in gunEffects)
+			effect.active = aircraftControl.fireGun;
+		AudioClip clip = aircraftState.isOnAfterburner ? afterburnerClip : engineClip;
+		if(engineSound != null && engineSound.clip != clip)
+		{
+			engineSound.clip = clip;
+			engineSound.Play();
+		}
+	}
+
+	/// <summary>
+	/// One effect at each body position; one that is switched starts off.
+	/// </summary>
+	private void _AddEffects(GameObject pPrefab, Vector3D[] pPositions, List<GameObject> pSwitched)
+	{
+		if(pPositions == null)
+			return;
+		foreach(Vector3D position in pPositions)
+		{
+			GameObject effect = GameObjects.CreateGameObject(pPrefab, myTransform.position, myTransform.rotation);
+			if(effect == null)
+				continue;
+			effects.Add(effect);
+			effectPositions.Add(position);
+			if(pSwitched != null)
+			{
+				effect.active = false;
+				pSwitched.Add(effect);
+			}
+		}
 	}
 
 	void OnDestroy()
 	{
+		foreach(GameObject effect in effects)
+			Object.Destroy(effect);
 		if(engineSound != null)
 			Object.Destroy(engineSound.gameObject);
 		if(cannonSound != null)

@@ -34,11 +34,12 @@ public class FlightEngine : MonoBehaviour
 	public FlightCamera cameraScript;
 
 	/// <summary>
-	/// A burst of tracer in flight, and who fired it.
+	/// A burst of tracer in flight, who fired it, and the tracer that shows it.
 	/// </summary>
 	private class Bullet
 	{
 		public BulletFlightModel model;
+		public GameObject tracer;
 		public AircraftObject shooter;
 		public GunData gun;
 	}
@@ -214,7 +215,7 @@ public class FlightEngine : MonoBehaviour
 	private AircraftObject _AddAircraft(MissionObject pMissionObject)
 	{
 		AircraftObject aircraft = (AircraftObject)new GameObject(pMissionObject.AircraftData.TypeName, typeof(AircraftObject)).GetComponent("AircraftObject");
-		aircraft.Init(pMissionObject, flightSounds);
+		aircraft.Init(pMissionObject, flightSounds, flightEffects);
 		AircraftList.Add(aircraft);
 		return aircraft;
 	}
@@ -261,6 +262,7 @@ public class FlightEngine : MonoBehaviour
 				bullet.gun = (GunData)gun.weaponData;
 				bullet.model = new BulletFlightModel(bullet.gun, Aircraft.GetFrame(), muzzle);
 				bullet.shooter = Aircraft;
+				bullet.tracer = GameObjects.CreateGameObject(flightEffects.prefabBullet, Coordinates.ValleRaEngine.toUnity(muzzle), Aircraft.myTransform.rotation);
 				bullets.Add(bullet);
 			}
 			position += gun.count;
@@ -297,7 +299,7 @@ public class FlightEngine : MonoBehaviour
 				MissileObject launched = (MissileObject)new GameObject(missile.weaponData.TypeName, typeof(MissileObject)).GetComponent("MissileObject");
 				Angles3D angles = data.MissileAngles != null ? data.MissileAngles[station] : new Angles3D();
 				launched.Launch((MissileData)missile.weaponData, Aircraft, data.MissilePositions[station], angles, control.lauchCode,
-					Aircraft.IsPlayerObject() ? Aircraft.CurrentTarget : playerAircraft, flightSounds);
+					Aircraft.IsPlayerObject() ? Aircraft.CurrentTarget : playerAircraft, flightSounds, flightEffects);
 				MissileList.Add(launched);
 				Aircraft.UpdateMissileState();
 				if(!Aircraft.IsPlayerObject())
@@ -334,6 +336,7 @@ public class FlightEngine : MonoBehaviour
 			bullet.model.FixedUpdate(DeltaT);
 			if(bullet.model.removeNext)
 				continue;
+			bullet.tracer.transform.position = Coordinates.ValleRaEngine.toUnity(bullet.model.GetPosition());
 			Vector3D path = bullet.model.GetPosition() - from;
 			foreach(AircraftObject aircraft in AircraftList.ToArray())
 			{
@@ -350,6 +353,8 @@ public class FlightEngine : MonoBehaviour
 				}
 			}
 		}
+		foreach(Bullet bullet in bullets.FindAll(b => b.model == null || b.model.removeNext))
+			Object.Destroy(bullet.tracer);
 		bullets.RemoveAll(b => b.model == null || b.model.removeNext);
 	}
 
@@ -363,7 +368,7 @@ public class FlightEngine : MonoBehaviour
 				continue;
 			if(missile.flightModel.State.seekerStatus == MissileState.StatusEnum.TargetHit && missile.targetAircraft != null)
 				_Hit(missile.targetAircraft, missile.missileData, missile.targetAircraft.aircraftData.HitPoints);
-			_Explode(flightEffects.prefabExplosionMissile, missile.myTransform);
+			_Explode(flightEffects.prefabExplosionMissile, flightSounds.clipSmallExplosion, missile.myTransform);
 			MissileList.Remove(missile);
 			Object.Destroy(missile.gameObject);
 		}
@@ -399,7 +404,7 @@ public class FlightEngine : MonoBehaviour
 		state.isKilled = true;
 		state.crashed = Crashed;
 		Aircraft.aircraftState.isOnFire = true;
-		_Explode(flightEffects.prefabExplosionAircraft, Aircraft.myTransform);
+		_Explode(flightEffects.prefabExplosionAircraft, flightSounds.clipBigExplosion, Aircraft.myTransform);
 		foreach(MissileObject missile in MissileList)
 		{
 			if(missile.targetAircraft == Aircraft)
@@ -423,8 +428,9 @@ public class FlightEngine : MonoBehaviour
 		Object.Destroy(Aircraft.gameObject);
 	}
 
-	private static void _Explode(GameObject Effect, Transform Where)
+	private static void _Explode(GameObject Effect, AudioClip Sound, Transform Where)
 	{
+		AudioSource.PlayClipAtPoint(Sound, Where.position, GameOptions.SoundVolume);
 		GameObject effect = GameObjects.CreateGameObject(Effect, Where.position, Where.rotation);
 		if(effect != null)
 			effect.transform.parent = GameEngine.EmptyObj.transform;

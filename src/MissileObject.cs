@@ -14,13 +14,15 @@ public class MissileObject : MonoBehaviour
 	public Transform myTransform;
 
 	private AudioSource missileSound;
+	private GameObject[] effects;
 
 	/// <summary>
 	/// Launches the missile from a station of the shooter (angles in degrees, as the data gives
-	/// them) at the target, with the launch code that decides a sure hit or miss.
+	/// them) at the target, with the launch code that decides a sure hit or miss. Its fire, smoke
+	/// and trail fly with it.
 	/// </summary>
 	public void Launch(MissileData pData, AircraftObject pShooter, Vector3D pStation, Angles3D pStationAngles,
-		MissileState.LaunchEnum pLaunchCode, AircraftObject pTarget, FlightSounds pSounds)
+		MissileState.LaunchEnum pLaunchCode, AircraftObject pTarget, FlightSounds pSounds, FlightEffects pEffects)
 	{
 		missileData = pData;
 		playerMissile = pShooter.IsPlayerObject();
@@ -40,6 +42,9 @@ public class MissileObject : MonoBehaviour
 			missileSound.volume = GameOptions.SoundVolume;
 			missileSound.Play();
 		}
+		effects = new GameObject[] { pEffects.prefabMissileFire, pEffects.prefabMissileSmoke, pEffects.prefabMissileTrail };
+		for(int i = 0; i < effects.Length; i++)
+			effects[i] = GameObjects.CreateGameObject(effects[i], myTransform.position, myTransform.rotation);
 		UpdateTransform();
 	}
 
@@ -57,10 +62,20 @@ public class MissileObject : MonoBehaviour
 	{
 		myTransform.position = Coordinates.ValleRaEngine.toUnity(GetPosition());
 		myTransform.rotation = Coordinates.ValleRaEngine.toUnity(GetFrame().GetOrientation());
+		foreach(GameObject effect in effects)
+		{
+			if(effect != null)
+			{
+				effect.transform.position = myTransform.position;
+				effect.transform.rotation = myTransform.rotation;
+			}
+		}
 	}
 
 	void OnDestroy()
 	{
+		foreach(GameObject effect in effects)
+			Object.Destroy(effect);
 		if(missileSound != null)
 			Object.Destroy(missileSound.gameObject);
 	}

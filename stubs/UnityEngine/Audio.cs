@@ -91,6 +91,18 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip pClip, float pVolumeScale)
 		{
 		}
+
+		/// <summary>
+		/// Plays the clip from a new object at the point; the object stays until the scene unloads.
+		/// </summary>
+		public static void PlayClipAtPoint(AudioClip pClip, Vector3 pPosition, float pVolume)
+		{
+			GameObject go = new GameObject("One shot audio", typeof(AudioSource));
+			go.transform.position = pPosition;
+			go.audio.clip = pClip;
+			go.audio.volume = pVolume;
+			go.audio.Play();
+		}
 	}
 
 	/// <summary>

@@ -114,6 +114,11 @@ namespace UnityEngine
 			get { return myTransform; }
 		}
 
+		/// <summary>
+		/// Whether the object shows.
+		/// </summary>
+		public bool active { get; set; } = true;
+
 		public GameObject gameObject
 		{
 			get { return this; }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using Host;
 using UnityEngine;
 using ValleRa.Game;
@@ -137,6 +138,48 @@ public class MissionFlightTests
 		Assert.Empty(flight.MissileList);
 		Assert.True(enemy.IsKilled());
 		Assert.Same(missile.missileData, GameEngine.Mission.eventList.Last().WeaponUsed);
+	}
+
+	/// <summary>
+	/// Draws that make every chance fail.
+	/// </summary>
+	class NoChance : System.Random
+	{
+		protected override double Sample()
+		{
+			return 0.9999;
+		}
+	}
+
+	[Fact]
+	public void AnAfterburnerAtFullThrottleLetsAHeatSeekerFiredAtItHitForSure()
+	{
+		FlightEngine flight = TakeOff("F-15A_Baz");
+		Screens.Hold("HUD_FastTex", 60);
+		Assert.True(flight.playerAircraft.aircraftState.isOnAfterburner);
+
+		// With every chance failing, only the auto-hit rule can hit.
+		FieldInfo generator = typeof(ValleRa.Math.Random).GetField("generator", BindingFlags.NonPublic | BindingFlags.Static);
+		object random = generator.GetValue(null);
+		generator.SetValue(null, new NoChance());
+		try
+		{
+			AircraftObject enemy = Ahead(flight, -1000);
+			enemy.aircraftControl.selectedWeapon = enemy.aircraftState.missileTypeIRM;
+			enemy.aircraftControl.lauchCode = MissileState.LaunchEnum.Success;
+			enemy.aircraftControl.fireWeapon = true;
+			Screens.Hold("HUD_FastTex", 1);
+			MissileObject missile = flight.MissileList.Single();
+			Assert.Same(flight.playerAircraft, missile.targetAircraft);
+			while(flight.MissileList.Contains(missile))
+				Screens.Hold("HUD_FastTex", 10);
+			Assert.Equal(MissileState.StatusEnum.TargetHit, missile.flightModel.State.seekerStatus);
+			Assert.True(flight.playerAircraft.IsKilled());
+		}
+		finally
+		{
+			generator.SetValue(null, random);
+		}
 	}
 
 	[Fact]
