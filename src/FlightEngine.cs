@@ -353,9 +353,10 @@ public class FlightEngine : MonoBehaviour
 				}
 			}
 		}
-		foreach(Bullet bullet in bullets.FindAll(b => b.model == null || b.model.removeNext))
+		System.Predicate<Bullet> spent = b => b.model == null || b.model.removeNext;
+		foreach(Bullet bullet in bullets.FindAll(spent))
 			Object.Destroy(bullet.tracer);
-		bullets.RemoveAll(b => b.model == null || b.model.removeNext);
+		bullets.RemoveAll(spent);
 	}
 
 	private void _MoveMissiles(double DeltaT)
