@@ -118,18 +118,16 @@ public class AircraftAI {
 		actionTimer += DeltaT;
 		updateTimer += DeltaT;
 
-		// Actions updating.
-		if(currentAction == null || updateTimer > dogfightData.ReactionTime) {
-			_UpdateCommand();
-            updateTimer = 0d;
-        }
-
 		// General reaction.
 		if (CheckAvoidGround()) {
 			GotoAction(ActionEnum.AvoidGround);
 		} else if (CheckStall()) {
 			GotoAction(ActionEnum.StallRecovery);
-		}
+		} else if(currentAction == null || updateTimer > dogfightData.ReactionTime) {
+			// Actions updating.
+			_UpdateCommand();
+            updateTimer = 0d;
+        }
        
 		// Keep current action running.
 		if(currentAction != null) {
@@ -417,7 +415,7 @@ public class AircraftAI {
 			if (pIsCombatAircraft) {
 				if (!pTheirHasGun) {
 					pMerge = true;
-				} else if (!pTheirHasRanged && pRange2 > 2000d) {
+				} else if (!pTheirHasRanged && pRange2 > 2000d * 2000d) {
 					pMerge = true;
 				} else if(pAO > 0.866025) {
 					pMerge = true;
@@ -663,7 +661,8 @@ public class AircraftAI {
 				} else {
 					// A continuing Extend is re-rolled only on the chance; otherwise the original
 					// extend variant from pShiftAction is kept.
-					bool pNotExtend = currentActionID != ActionEnum.Extend || ValleRa.Math.Random.CheckChance(pChanceASIN);
+					bool pWasExtending = pShiftAction == ActionEnum.Extend || pShiftAction == ActionEnum.ExtendUnload || pShiftAction == ActionEnum.ExtendClimb;
+					bool pNotExtend = !pWasExtending || ValleRa.Math.Random.CheckChance(pChanceASIN);
 					if (pNotExtend) {
 						// Randomize different weapon range when beginning extending.
 						if (ValleRa.Math.Random.CheckChance(pChanceASIN)) {
@@ -678,7 +677,7 @@ public class AircraftAI {
 								pResultAction = ActionEnum.ExtendClimb;
 							}
 						}
-					} else if (currentActionID == ActionEnum.Extend) {
+					} else if (pWasExtending) {
 						// Smooth change.
 						pResultAction = pShiftAction;
 					}

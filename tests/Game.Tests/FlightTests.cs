@@ -50,6 +50,22 @@ public class FlightTests
 	}
 
 	[Fact]
+	public void AnAIPullingUpFromTheGroundKeepsAtItPastItsReactionTime()
+	{
+		AircraftFlightModel target = Aircraft("MiG-21F_SY", false, new Vector3D(0, 3000, 3000), 0);
+		AircraftFlightModel low = Aircraft("F-16A_Netz", false, new Vector3D(0, 0, 150), 0);
+		low.AI.SetTarget(target);
+		for(double t = 0; t < 2 * low.AI.dogfightData.ReactionTime; t += Step)
+		{
+			AircraftAI.ActionEnum action = low.AI.currentActionID;
+			double before = low.AI.actionTimer;
+			Run(Step, low, target);
+			if(action == AircraftAI.ActionEnum.AvoidGround && low.AI.currentActionID == action)
+				Assert.True(low.AI.actionTimer > before, "pull-up restarted at " + t);
+		}
+	}
+
+	[Fact]
 	public void ANovicePilotOnItsTargetsTailOpensFire()
 	{
 		AircraftFlightModel target = Aircraft("MiG-21F_SY", false, new Vector3D(0, 400, 3000), 0);
