@@ -194,7 +194,7 @@ public class GameHUD
 
 				if(playerAircraft.LoadedMissiles != null)
 				{
-					weaponCount += playerAircraft.LoadedMissiles.Length;
+					weaponCount += Mathf.Min(playerAircraft.LoadedMissiles.Length, 2);
 				}
 
 				if(playerAircraftData.ChaffCount > 0 || playerAircraftData.FlareCount > 0)
@@ -222,9 +222,8 @@ public class GameHUD
 						                                                 (Texture2D)flightEngine.HUD_WeaponSRMTex, 
 						                                                 	(Texture2D)flightEngine.HUD_WeaponSRMTexHi);
 						weaponY += weaponHeight;
-						// Only the first two missile entries get controls. With more than two
-						// loaded missiles, the counted array has slots left null, which the
-						// foreach loops over weaponControls would then reach.
+						// Only the first two missile entries get controls, matching the count
+						// of missile slots reserved in weaponControls above.
 						if(playerAircraft.LoadedMissiles.Length > 1)
 						{
 							weaponControls[controlSlot ++] = new GameHUD_WeaponControl_Missile( playerAircraft.LoadedMissiles[1], 

@@ -15,6 +15,11 @@ namespace UnityEngine
 		{
 			return Math.Abs(pValue);
 		}
+
+		public static int Min(int pA, int pB)
+		{
+			return Math.Min(pA, pB);
+		}
 	}
 
 	/// <summary>
