@@ -58,6 +58,16 @@ public class MissionFlightTests
 	}
 
 	[Fact]
+	public void AnEnemyRadarOnThePlayersTailWithNoMissileAtItLeavesTheEcmOff()
+	{
+		FlightEngine flight = TakeOff("F-15A_Baz");
+		AircraftObject enemy = Ahead(flight, -2000);
+		Assert.True(enemy.aircraftData.HasRadar);
+		Engine.Frame();
+		Assert.Contains("ECM:OFF", Screens.Text());
+	}
+
+	[Fact]
 	public void TiltingTheDeviceRollsThePlayersAircraft()
 	{
 		FlightEngine flight = TakeOff("Spitfire9e_IL");
