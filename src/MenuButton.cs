@@ -338,7 +338,13 @@ public class MenuButton
         float kDestY = (destY - cY) * kY;
         // The smaller ray factor picks the edge reached first, e.g. on-screen (400,160) exits
         // through the right edge.
-        if (kDestX < kDestY)
+        if (Math.Abs(dX) <= 1f && Math.Abs(dY) <= 1f)
+        {
+            // An anchor at the centre has no direction to leave in, so the button exits through the bottom edge.
+            offScreenPos.x = onScreenPos.x;
+            offScreenPos.y = destY;
+        }
+        else if (kDestX < kDestY)
         {
             offScreenPos.x = kDestX * dX + cX;
             offScreenPos.y = kDestX * dY + cY;
