@@ -116,7 +116,7 @@ double[] dragAoaScale = { 1, 0.952, 0.906, 0.860, 0.816, 0.773, 0.731, 0.691, 0.
 	//RCS
 	qyf194r5 = 2;
 	//Trail smoke points
-	r5urwj9y = new ValleRa.Math.Vector3D[2];
+	r5urwj9y = new ValleRa.Math.Vector3D[1];
 	r5urwj9y[0] = new ValleRa.Math.Vector3D(0,-6,0);
         // Table setup follows all field assignments; the order matches the other aircraft.
         s26cx4f4();
