@@ -398,7 +398,11 @@ public class MissionControl
                 {
                     CreateEnemyFighter();
                     // CreateEnemyFighter can leave createEnemy null if no enemy type was found,
-                    // and this dereference needs it non-null.
+                    // and the dereference below needs it non-null.
+                    if (createEnemy == null)
+                    {
+                        return;
+                    }
                     createEnemy.PilotQualityLevel = GetPilotQuality();
                     switch (missionLevel)
                     {
