@@ -46,8 +46,8 @@ public class Nations
 		IVORYCOAST, KENYA, MADAGASCAR, MALI, TANZANIA, TOGO, UGANDA, 
 		ZAIRE, ZAIRE_OLD71, ZAIRE_OLD, ZAMBIA, ZIMBABWE,
 		/// <summary>
-		/// The enum stops at YEMEN, but aNationNames holds one more entry before its last name, so
-		/// counts no longer match one for one near the end. Check both lists together when
+		/// The enum stops at YEMEN, and aNationNames must end with the matching name, so
+		/// counts match one for one through the end. Check both lists together when
 		/// appending.
 		/// </summary>
 		DOMINICANREPUBLIC, YEMEN
@@ -110,7 +110,7 @@ public class Nations
 		"Ivory Coast Air Force", "Kenya Air Force", "Malagasy Air Force", "Mali Air Force", "Tanzanian People's Defence Force Air Wing",
 		"Togolese Air Force", "Ugandan Army Air Force", "Democratic Republic of the Congo Air Force",
 		"Zaire Air Force", "Democratic Republic of the Congo Air Force", "Zambian Air Force", "Air Force of Zimbabwe",
-		"Dominican Air Force","Royal Canadian Air Force","Yemeni Air Force"
+		"Dominican Air Force","Yemeni Air Force"
 	};
 
 	// Return the name of nation from the enum value
