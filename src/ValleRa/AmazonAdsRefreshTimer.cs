@@ -7,6 +7,7 @@ namespace ValleRa
 	public class AmazonAdsRefreshTimer : MonoBehaviour
 	{
 		bool watchingLoop;
+		Coroutine refreshLoop;
 		IAmazonMobileAds iAmazonMobileAds;
 		bool showAd2;
 		Ad ad1;
@@ -63,7 +64,10 @@ namespace ValleRa
 				if (firstAd != null) {
 					if (!watchingLoop) {
 						watchingLoop = true;
-						StartCoroutine (CoreMethod ());
+						if (refreshLoop != null) {
+							StopCoroutine (refreshLoop);
+						}
+						refreshLoop = StartCoroutine (CoreMethod ());
 					}
 				} else {
 					watchingLoop = false;

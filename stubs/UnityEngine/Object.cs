@@ -300,6 +300,11 @@ namespace UnityEngine
 			return co;
 		}
 
+		public void StopCoroutine(Coroutine pRoutine)
+		{
+			running.Remove(pRoutine);
+		}
+
 		/// <summary>
 		/// Resumes every coroutine whose wait is over (host hook, once a frame after Update).
 		/// Coroutines of destroyed objects are dropped.

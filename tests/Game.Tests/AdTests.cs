@@ -72,4 +72,27 @@ public class AdTests
 		Assert.True(BannerAds.IsHidden);
 		BannerAds.Exit();
 	}
+
+	[Fact]
+	public void AnAmazonBannerShownAgainSoonAfterHidingRefreshesOnceEvery30Seconds()
+	{
+		Fresh.Prefs();
+		new GameObject("AmazonAdsRefreshTimer", typeof(AmazonAdsRefreshTimer));
+		AmazonBannerState banner = new AmazonBannerState();
+		int loads = 0;
+		AmazonMobileAdsImpl.Instance.AddAdLoadedListener(delegate(Ad pAd) { loads++; });
+		banner.ShowAd();
+		banner.HideAd();
+		banner.ShowAd();
+		Assert.Equal(2, loads);
+		// A minute of one-second frames, as the engine steps coroutines.
+		Time.deltaTime = 1f;
+		for(int i = 0; i < 60; i++)
+		{
+			Time.frameCount++;
+			MonoBehaviour.StepCoroutines();
+		}
+		Assert.Equal(4, loads);
+		banner.CleanUp();
+	}
 }
