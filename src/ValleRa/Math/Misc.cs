@@ -148,8 +148,8 @@ namespace ValleRa.Math {
 		}
 		
 		public static double CubicSplineEx(double x, double f0, double f1, double d0, double d1) {
-			double a = f1 - f0 - (0.5 * (d0 + d1));
-			double b = 0.5 * (d1 - d0);
+			double a = (2d * (f0 - f1)) + d0 + d1;
+			double b = (3d * (f1 - f0)) - (2d * d0) - d1;
 
 			return (((((a * x) + b) * x) + d0) * x) + f0;
 		}
