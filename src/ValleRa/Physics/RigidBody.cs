@@ -606,7 +606,7 @@ namespace ValleRa.Physics
 		// on the object given in body frame coordinates.
 		//--------------------------------------
 		public Vector3D GetLocalBodyAcceleration(Vector3D BodyOffset) {
-			return (bodyAcceleration + (angularAcceleration ^ BodyOffset) + (angularVelocity ^ BodyOffset ^ BodyOffset));
+			return (bodyAcceleration + (angularAcceleration ^ BodyOffset) + (angularVelocity ^ (angularVelocity ^ BodyOffset)));
 		}
 		/// <summary>
 		/// World frame velocity of a body-frame point: the body-frame point velocity rotated by the
@@ -622,7 +622,7 @@ namespace ValleRa.Physics
 		// on the object given in body frame coordinates.
 		//--------------------------------------
 		public Vector3D GetLocalAcceleration(Vector3D BodyOffset) {
-			return (orientation * (bodyAcceleration + (angularAcceleration ^ BodyOffset) + (angularVelocity ^ BodyOffset ^ BodyOffset)));
+			return (orientation * (bodyAcceleration + (angularAcceleration ^ BodyOffset) + (angularVelocity ^ (angularVelocity ^ BodyOffset))));
 		}
 		//--------------------------------------
 		// Public Update method
