@@ -292,7 +292,7 @@ namespace ValleRa.Physics
 		//--------------------------------------
 		public static class MPH2 {
 
-			public const Double toG = 0.1019716;	// G Forces
+			public const Double toG = Miles.toMeters / 3600.0 * 0.1019716;	// G Forces
 		}
 		//--------------------------------------
 		// Public HP class
