@@ -291,6 +291,10 @@ namespace ValleRa
                     showState = -1;
                 }
             }
+            else
+            {
+                showState = -1;
+            }
         }
 
         private static void ReleaseProviders()
