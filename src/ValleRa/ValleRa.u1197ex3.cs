@@ -11,7 +11,7 @@ namespace ValleRa
 
 		public int GetBallisticLifetime()
 		{
-			return this.muzzleVelocity * this.muzzleVelocity;
+			return this.maxRange / this.muzzleVelocity;
 		}
 
 		/// <summary>
