@@ -116,7 +116,7 @@ namespace ValleRa
                 {
                     if (showsillygoofs == true || cb.allowInGame == false) // if we want to see the goofy goobers tagged as such
                     {
-                        if (cb.allowSelection == false)
+                        if (cb.allowSelection == true)
                         {
                             displayedlist.Add(i); // add us to the list
                         }
