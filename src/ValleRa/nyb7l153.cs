@@ -904,7 +904,7 @@ namespace ValleRa
 				double headingDot = targetOrientation.j * this.wn9ghwcv.p1x3koz8.GetOrientationVectorJ();
 				// Lead is 0 s when the headings are parallel and 2 s when opposed.
 				double leadTime = 2 - (headingDot + 1);
-				toTarget -= leadTime * this.wn9ghwcv.m0mvn6o8.velocity;
+				toTarget += leadTime * this.wn9ghwcv.m0mvn6o8.velocity;
 				double distanceSquared = toTarget.GetSquare();
 				double distance = 1;
 				if (distanceSquared > 1)
