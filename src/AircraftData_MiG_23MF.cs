@@ -347,7 +347,7 @@ public class AircraftData_MiG_23MF : AircraftData {
         // Limits how fast the animation value follows the table.
         AnimationMachControlRate = 0.2;
 
-        ExhaustPositions = new Vector3D[2];
+        ExhaustPositions = new Vector3D[1];
         ExhaustPositions[0] = new Vector3D(0.0, -6.0, 0.0);
 
         InitData();

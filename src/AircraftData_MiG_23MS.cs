@@ -191,9 +191,7 @@ public class AircraftData_MiG_23MS : AircraftData
 		AnimationTableMach = new TablePair(animationTable);
 		AnimationMachControlRate = 0.2;
 
-		// This replaces the one-element exhaust array with two elements; only element 0 is set, so
-		// element 1 keeps its default value.
-		ExhaustPositions = new Vector3D[2];
+		ExhaustPositions = new Vector3D[1];
 		ExhaustPositions[0] = new Vector3D(0, -6.00, 0);
 		// All geometry and coefficients must be set before this call, and the tables after it.
 		InitData();
