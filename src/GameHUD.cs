@@ -483,7 +483,7 @@ public class GameHUD
 
 					// Let's change over to display units.
 					float displaySpeed = (float)(playerAircraftState.speedIAS * 1.9426801);
-					float displayAlt = (float)(playerAircraftState.altitude * 3.280839895013123);
+					float displayAlt = (float)(playerAircraftState.altitude * ValleRa.Physics.UnitConversion.Meters.toFeet);
 
 
 					// Warn when the speed gets close to the stall speed.
@@ -507,7 +507,7 @@ public class GameHUD
 					}
 
 					// Draw the AGL box only if below the warn altitude.
-					float altitudeAGL = (float)(playerAircraftState.altitudeAGL * 3.280839895013123);
+					float altitudeAGL = (float)(playerAircraftState.altitudeAGL * ValleRa.Physics.UnitConversion.Meters.toFeet);
 					// The box is drawn below 2500, yellow below 1000, and red flashing below 500;
 					// the text is shown only during the flash timer's on phase.
 					if(altitudeAGL < GameHUD.warnAltitudeAGL1)

@@ -151,7 +151,7 @@ public class GameHUD_TargetDirector
 			flashGround = false;
 			float playerAltitudeFt
 				= (float) (flightEngine.playerAircraft.aircraftState.altitudeAGL
-				* 3.280839895013123);
+				* UnitConversion.Meters.toFeet);
 			if(playerAltitudeFt < 2500) {
 				// Opacity rises from 0.5 at 2500 ft to 1.0 at ground level, and below 500 ft the
 				// arrow also flashes.
