@@ -131,9 +131,8 @@ public class AircraftData_F_16A : AircraftData
         // at 18°.
         double[,] values = new double[2, 2] { { 12.0, 0.0 }, { 18.0, 1.0} };
         AnimationTableAlpha = new ValleRa.Math.TablePair(values, false);
-        // 0.017453292519943295 is pi/180, which converts the 12° and 18° keys to radians (about
-        // 0.209 and 0.314).
-        AnimationTableAlpha.MultiplyScale(0.017453292519943295);
+        // Misc.deg2rad converts the 12° and 18° keys to radians (about 0.209 and 0.314).
+        AnimationTableAlpha.MultiplyScale(ValleRa.Math.Misc.deg2rad);
         AnimationAlphaControlRate = 2;
         WingtipPositions = new ValleRa.Math.Vector3D[2];
         WingtipPositions[0] = new ValleRa.Math.Vector3D(-4.58, -1.55, 0);

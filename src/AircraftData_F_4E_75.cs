@@ -171,7 +171,7 @@ public class AircraftData_F_4E_75 : AircraftData
         // Sensor data of F-4E (B)
         HasRadar = true;
         // Radar range in metres: 80 nautical miles x 1852 m = 148160 m.
-        RadarRange = 80.0 * 1852.0;
+        RadarRange = 80.0 * ValleRa.Physics.UnitConversion.NM.toMeters;
         HasRWR = true;
 
         // ECM data of F-4E (A)
@@ -181,8 +181,8 @@ public class AircraftData_F_4E_75 : AircraftData
         // Animation data
         double[,] al = { { 13.5, 0.0 }, { 14.5, 1.0 } };
         AnimationTableAlpha = new TablePair(al, false);
-        // Multiplies by pi / 180 (0.0174533...) to change the degree values into radians.
-        AnimationTableAlpha.MultiplyScale(0.017453292519943295);
+        // Multiplies by pi / 180 to change the degree values into radians.
+        AnimationTableAlpha.MultiplyScale(Misc.deg2rad);
         AnimationAlphaControlRate = 2.0;
 
         WingtipPositions = new Vector3D[2];

@@ -159,7 +159,7 @@ public class AircraftData_F_16A_82 : AircraftData {
 		// Altitude thrust lapse in steps of 2000 ft, which is 609.6 m, starting at sea level. The
 		// 31 entries reach 60000 ft, and the last entry is 0, so the table ends at zero thrust
 		// there.
-		EngineAltitudeTable.Set(2000.0*0.3048, 0.0, thr15wet, false);
+		EngineAltitudeTable.Set(2000.0*ValleRa.Physics.UnitConversion.Feet.toMeters, 0.0, thr15wet, false);
 		// Wet thrust table in Mach steps of 0.1 from Mach 0. Each entry is a ratio, scaled to
 		// newtons on the next line. For example, at Mach 1.0 the ratio is 1.596 and SLThrustWet is
 		// 106001.1, giving about 169178 N.
@@ -365,7 +365,7 @@ public class AircraftData_F_4E : AircraftData {
 		CD0MachTable.Set(0.1, 0.0, cd0modifier, false);
 		CmdeMachTable.Set(0.1, 0.0, cmdemodifier, false);
 		CldaMachTable.Set(0.1, 0.0, cldamodifier, false);
-		EngineAltitudeTable.Set(2000.0*0.3048, 0.0, thr15wet, false);
+		EngineAltitudeTable.Set(2000.0*ValleRa.Physics.UnitConversion.Feet.toMeters, 0.0, thr15wet, false);
 		WetThrustTable.Set(0.1, 0.0, wetmach, false);
 		WetThrustTable.MultiplyValues(SLThrustWet);
 		DryThrustTable.Set(0.1, 0.0, drymach, false);
@@ -526,7 +526,7 @@ public class AircraftData_F_4E_72 : AircraftData {
 		CD0MachTable.Set(0.1, 0.0, cd0modifier, false);
 		CmdeMachTable.Set(0.1, 0.0, cmdemodifier, false);
 		CldaMachTable.Set(0.1, 0.0, cldamodifier, false);
-		EngineAltitudeTable.Set(2000.0*0.3048, 0.0, thr15wet, false);
+		EngineAltitudeTable.Set(2000.0*ValleRa.Physics.UnitConversion.Feet.toMeters, 0.0, thr15wet, false);
 		WetThrustTable.Set(0.1, 0.0, wetmach, false);
 		WetThrustTable.MultiplyValues(SLThrustWet);
 		DryThrustTable.Set(0.1, 0.0, drymach, false);
