@@ -63,6 +63,9 @@ public class MissionFlightTests
 		FlightEngine flight = TakeOff("F-15A_Baz");
 		AircraftObject enemy = Ahead(flight, -2000);
 		Assert.True(enemy.aircraftData.HasRadar);
+		foreach(AircraftWeapon missiles in enemy.LoadedMissiles)
+			missiles.count = 0;
+		enemy.UpdateMissileState();
 		Engine.Frame();
 		Assert.Contains("ECM:OFF", Screens.Text());
 	}
@@ -248,7 +251,13 @@ public class MissionFlightTests
 	public void TheMissionEndsAtItsTimeInTheDebrief()
 	{
 		FlightEngine flight = TakeOff("Spitfire9e_IL");
-		Engine.Frames((int)(30 * flight.playerAircraftData.MissionTime) + 150);
+		// The enemies are kept out of gun range, so the player flies to the end of its time.
+		for(int i = 0; i < (int)(30 * flight.playerAircraftData.MissionTime) + 150; i++)
+		{
+			foreach(AircraftObject enemy in flight.AircraftList.Skip(1))
+				enemy.GetFrame().position = flight.playerFrame.position - 3000 * flight.playerFrame.GetOrientationVectorJ();
+			Engine.Frame();
+		}
 		Assert.Equal(MenuScreens.DebriefScreenLevel, Application.loadedLevelName);
 		Engine.Frames(40);
 		Assert.Contains("Mission failed", Screens.Text());
