@@ -69,10 +69,10 @@ public class v30ya258 : ValleRa.liqp5wia
         // Twelve entries ending in 0, scaled by q47x15ar below.
         var table_3 = new double[] {1d,0.966,0.932,0.898,0.883,0.883,0.893,0.912,0.941,0.976,1.024,0};
 
-        double primary_carpet_offset = 0.05;
-        double primary_provided_aoa_change = 0.850;
+        double primary_mach_step = 0.05;
+        double primary_mach_start = 0.850;
         // Four entries in total, falling to 0.
-        var table_primary_aoa = new double[] {1d,0.917,0.667,0};
+        var table_primary_mach = new double[] {1d,0.917,0.667,0};
         double secondary_carpet_offset = 0;
         double secondary_aoa_sim_change_on_input = 0.1;
         var table_laser_1 = new double[] {1.256,1.240,1.192,1.113,1d,0.985,0.978,0.963,0.963,0.978,0.630,0.548,0.476};
@@ -99,8 +99,7 @@ public class v30ya258 : ValleRa.liqp5wia
         this.s26cx4f4();
         this.am6xis38(table_1);
 		
-        // The arguments are passed as offset first, then 0.850.
-        this.dohq5x42.Set(primary_carpet_offset, primary_provided_aoa_change, table_primary_aoa, false);
+        this.dohq5x42.Set(primary_mach_step, primary_mach_start, table_primary_mach, false);
         this.bl7i5f38.Set(secondary_aoa_sim_change_on_input, secondary_carpet_offset, table_laser_1, false);
         this.u44n9482.Set(609.6, 0, table_2, false);
         // Only r7y7k55s is loaded and scaled here; m67fu56b is not Set in this constructor.
