@@ -49,7 +49,7 @@ public class AircraftAI_ActionRHM_Attack : AircraftAI_Action
 
             double localAim2 = localAim.GetSquare();
             // Launch range is limited by both the missile and the radar, and halved against ECM.
-            double maxRange = Math.Min(mData.MaxLaunchRange, (double)(aircraftAI.aircraftData.RadarRange));
+            double maxRange = Math.Min(mData.MaxLaunchRange, aircraftAI.aircraftData.RadarRange);
             if(aircraftAI.targetType.HasECM)
             {
                 maxRange *= 0.5;

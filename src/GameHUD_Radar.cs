@@ -149,7 +149,7 @@ public class GameHUD_Radar
 					// If the distance is a factor in the threat, add the factor
 					float newJammingDistanceFactor
 						= 0.25f + 0.75f * (float)
-							(1.0 - (double)missionObject.CurrentState.DistToPlayer
+							(1.0 - missionObject.CurrentState.DistToPlayer
 							/ ObjectData.RadarRange);
 					// Only the strongest threat counts: at half of radar range the factor is 0.25
 					// + 0.75 * 0.5 = 0.625.

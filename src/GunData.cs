@@ -66,7 +66,7 @@ public class GunData : WeaponData
             rof = (rof - 10) * 0.5 + 10;
         }
 
-        double a = 0.1 * rof * pData.ProjectileMass * (double)800 * (1 + pData.WarheadMass / pData.ProjectileMass * 10) / 1500;
+        double a = 0.1 * rof * pData.ProjectileMass * 800 * (1 + pData.WarheadMass / pData.ProjectileMass * 10) / 1500;
         return a;
     }
 }

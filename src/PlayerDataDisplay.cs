@@ -129,10 +129,10 @@ public class PlayerDataDisplay
 			yearStyle.normal.textColor = Color.green;
 		}
 
-		int baseExp = (int)PlayerData.GetTotalExpForLastLevel();
-		int deltaExp = (int)PlayerData.GetDeltaExpForNextLevel();
+		int baseExp = PlayerData.GetTotalExpForLastLevel();
+		int deltaExp = PlayerData.GetDeltaExpForNextLevel();
 		// Experience gained inside the current level; negative results are shown as an empty bar.
-		int barExp = (int)PlayerData.Experience - (int)baseExp;
+		int barExp = PlayerData.Experience - baseExp;
 
 		if(barExp < 0)
 			barExp = 0;
