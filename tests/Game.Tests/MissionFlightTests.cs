@@ -60,9 +60,15 @@ public class MissionFlightTests
 	[Fact]
 	public void AnEnemyRadarOnThePlayersTailWithNoMissileAtItLeavesTheEcmOff()
 	{
-		FlightEngine flight = TakeOff("F-15A_Baz");
-		AircraftObject enemy = Ahead(flight, -2000);
-		Assert.True(enemy.aircraftData.HasRadar);
+		// Flown again until the first enemy is one that carries a radar.
+		FlightEngine flight;
+		AircraftObject enemy;
+		do
+		{
+			flight = TakeOff("F-15A_Baz");
+			enemy = Ahead(flight, -2000);
+		}
+		while(!enemy.aircraftData.HasRadar);
 		foreach(AircraftWeapon missiles in enemy.LoadedMissiles)
 			missiles.count = 0;
 		enemy.UpdateMissileState();
