@@ -173,7 +173,11 @@ public class MissionFlightTests
 	[Fact]
 	public void AnAfterburnerAtFullThrottleLetsAHeatSeekerFiredAtItHitForSure()
 	{
-		FlightEngine flight = TakeOff("F-15A_Baz");
+		// Flown again until the first enemy carries a heat seeker; it waits well ahead meanwhile.
+		FlightEngine flight;
+		do
+			flight = TakeOff("F-15A_Baz");
+		while(Ahead(flight, 5000).aircraftState.missileDataIRM == null);
 		Screens.Hold("HUD_FastTex", 60);
 		Assert.True(flight.playerAircraft.aircraftState.isOnAfterburner);
 
