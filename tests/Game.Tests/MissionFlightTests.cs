@@ -69,7 +69,7 @@ public class MissionFlightTests
 			enemy = Ahead(flight, -2000);
 		}
 		while(!enemy.aircraftData.HasRadar);
-		foreach(AircraftWeapon missiles in enemy.LoadedMissiles)
+		foreach(AircraftWeapon missiles in enemy.LoadedMissiles ?? new AircraftWeapon[0])
 			missiles.count = 0;
 		enemy.UpdateMissileState();
 		Engine.Frame();
